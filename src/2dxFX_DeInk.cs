@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public enum _eFightResult
+{
+    None = 0,
+    HeroWin = 1,
+    EnemyWin = 2
+};

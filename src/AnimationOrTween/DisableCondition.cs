@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace AnimationOrTween
+{
+	public enum DisableCondition
+	{
+	    DisableAfterReverse      = -1,
+	    DoNotDisable             =  0,
+	    DisableAfterForward      =  1,
+	}
+}

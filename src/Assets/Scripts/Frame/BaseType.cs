@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public enum UniWebViewOrientation {
+  Portrait = 0,
+  LandScape = 1
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+public class Chapter27_Game_1 : MonoBehaviour {
+
+    public SmoothMoves.BoneAnimation AnimIdle;
+    public SelectHanZiMgr hanzimanger;
+
+    void Awake()
+    {
+        AnimIdle.RegisterUserTriggerDelegate(handleAnimDel);
+    }
+
+    // Use this for initialization
+    void Start()
+    {
+        hanzimanger.InitData(GameCallBack);
+        AnimIdle.gameObject.SetActive(true);
+        AnimIdle.Play("Common");
+    }
+
+    void handleAnimDel(SmoothMoves.UserTriggerEvent evt)
+    {
+        Debug.Log(evt.tag);
+
+        if (evt.tag == "AnimSuccessEnd")
+        {
+            Debug.Log("----------------------");
+            AnimIdle.Play("Common");
+            hanzimanger.ReplayGame();
+        }
+        else if (evt.tag == "AnimFailEnd")
+        {
+            AnimIdle.Play("Common");
+            hanzimanger.showBoxCollider(true);
+        }
+
+    }
+
+
+    float GameCallBack(GameResultType type)
+    {
+        if (type == GameResultType.Success)
+        {
+            AnimIdle.Play("Win");
+            return 2f;
+        }
+        else if (type == GameResultType.Failed)
+        {
+            AnimIdle.Play("False");
+            return 2f;
+        }
+        else if (type == GameResultType.GameOver)
+        {
+            SceneManager.Instance.LoadMainLineNextScene(false);
+            return 0f;
+        }
+
+        return 0f;
+    }
+}

@@ -1,0 +1,7 @@
+//消息码表
+public struct MsgCodeItme
+{
+    public string id;
+    public string name;
+    public string content;
+}

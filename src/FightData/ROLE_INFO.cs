@@ -1,0 +1,4 @@
+using UnityEngine;
+using SmoothMoves;
+
+public delegate void TriggerEventHandler();

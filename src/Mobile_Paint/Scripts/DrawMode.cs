@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace unitycoder_MobilePaint
+{
+	public enum DrawMode { Default, CustomBrush, FloodFill }
+}

@@ -1,0 +1,9 @@
+namespace Eb
+{
+	public enum _eEntityInitResult
+	{
+		Success = 0
+		, FailedSerializerNameError
+		, FailedDbLoadError
+	};
+}

@@ -1,0 +1,8 @@
+namespace Eb
+{
+	public enum _eEntityReleaseResult
+	{
+		Success = 0
+		, FailedSerializerNameError
+	};
+}

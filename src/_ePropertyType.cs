@@ -1,0 +1,9 @@
+namespace Eb
+{
+	public enum _ePropertyType
+	{
+		Normal = 0
+		, List
+		, Map
+	};
+}

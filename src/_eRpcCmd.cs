@@ -1,0 +1,11 @@
+namespace Eb
+{
+	public enum _eRpcCmd : byte
+	{
+		EntityMethod = 0
+		, CreateEntity
+		, DestroyEntity
+		, PeerInfo
+		, Unknown
+	};
+}

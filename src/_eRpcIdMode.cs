@@ -1,0 +1,9 @@
+namespace Eb
+{
+	public enum _eRpcIdMode
+	{
+		Leader = 0
+		, User
+		, Null
+	};
+}
