@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using CielaSpike;
 
 /// <summary>
 /// 主线7 数据

@@ -73,7 +73,7 @@ public class Chapter33_Data {
 		Chapter33_Data_22.SetClickWordData ("NULL,c33-34", Hui_ClickWord_Data, "baizi");
 		
 		ChapterEventData Chapter33_Data_9 = new ChapterEventData ();
-		Chapter33_Data_9.SetSinglePersonData ("c33-10", "Erlangshenspeak1 ", "BaJie","Bone 9");
+		Chapter33_Data_9.SetSinglePersonData ("c33-10", "Erlangshenspeak1", "BaJie","Bone 9");
 		
 		ChapterEventData Chapter33_Data_10 = new ChapterEventData ();
 		Chapter33_Data_10.SetSinglePersonData ("c33-11", "Wukongspeak4", "BaJie","Bone 17");

@@ -52,7 +52,7 @@ public class Chapter12_Data
 
         ChapterEventData chapterEventData12 = new ChapterEventData();
         clickWordData = new ClickWordData("lin_12_Zi", string.Empty, "ZiFinger", "-1,-1,2,2");
-        chapterEventData9.SetClickWordData("NULL,c12-12", clickWordData, "ShowLingZi");
+        chapterEventData12.SetClickWordData("NULL,c12-12", clickWordData, "ShowLingZi");
 
         ChapterEventData chapterEventData13 = new ChapterEventData();
         chapterEventData13.SetSinglePersonData("c12-13", "HXJSpeak03", "Monkey", "hxj01");
@@ -68,7 +68,7 @@ public class Chapter12_Data
 
         ChapterEventData chapterEventData17 = new ChapterEventData();
         clickWordData = new ClickWordData("shi_12_Zi", string.Empty, "ShiZiFinger", "-1,-1,2,2");
-        chapterEventData13.SetClickWordData("NULL,c12-17", clickWordData, "ShowShiZi");
+        chapterEventData17.SetClickWordData("NULL,c12-17", clickWordData, "ShowShiZi");
 
         ChapterEventData chapterEventData18 = new ChapterEventData();
         chapterEventData18.SetSinglePersonData("c12-18,c12-19", "HXJSpeak05", "HeiXiong", null);
@@ -78,7 +78,7 @@ public class Chapter12_Data
 
         ChapterEventData chapterEventData20 = new ChapterEventData();
         clickWordData = new ClickWordData("guan_12_Zi", string.Empty, "ZiFinger", "-1,-1,2,2");
-        chapterEventData16.SetClickWordData("NULL,c12-23", clickWordData, "ShowGuanZi");
+        chapterEventData20.SetClickWordData("NULL,c12-23", clickWordData, "ShowGuanZi");
 
         ChapterEventData chapterEventData21 = new ChapterEventData();
         chapterEventData21.SetSinglePersonData("c12-21", "WkSpeak08", "Monkey", "wk02");

@@ -73,7 +73,7 @@ public class CollectionAnimManager : MonoBehaviour
     }
     public void OnMouseDown()
     {
-        UISence sence = UIMgr.Single().CreateOrGetUI<UISence>("UISence");
+        UISence sence = UIMgr.Single().CreateOrGetUI<UISence>(ClientGlobalData.UIPrefabPath + "UISence");
         sence.HideFinger();
 
         if (CanCollection)

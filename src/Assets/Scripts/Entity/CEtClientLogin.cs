@@ -122,7 +122,7 @@ public class CEtClientLogin : CEntity
             PlayerData.p_uid = vec_param[1].ToString();
             PlayerData.password = "123321";
             PlayerData.platform_id = vec_param[2].ToString();
-            HttpHelper.reqeust("https://game.example/apiclient/checkLogin.php", dic, new System.Action<string, ReturnState>(((LoginServerStep)loginServer).ResLogin), false, "请求服务器登陆中");
+            HttpHelper.reqeust(NetWorkProtocol.Http_Platform_Check_Login, dic, new System.Action<string, ReturnState>(((LoginServerStep)loginServer).ResLogin), false, "请求服务器登陆中");
             Debug.Log("平台登陆完毕");
         }
         else if (WelcomViewAnimationController.Instance != null)

@@ -106,5 +106,16 @@ public enum _eUiMsg
     //出队引导
     DequeueGuide,
 
-    LoadError
+    LoadError,
+
+    // 调用方使用的别名：取其处理者的编号
+    ExitGameApp = ExitSence,
+    BackToMap = NetworkException,
+    ShowRoleCardPanel = personCarbag,
+    ShowWordCardPanel = wordCardBag,
+    SelectCard = setPlayerData,
+    ExchangeInviteCode = SubmitInviteCode,
+    HeroNumState = CloseSelectHero,
+    // 无处理者
+    HideSharePanel = 51
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 using System;
-using Oracle_Bag;
 using UnityEngine;
 public class BagData
 {

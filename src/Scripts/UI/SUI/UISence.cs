@@ -107,10 +107,10 @@ public class UISence : UIKeyBoardBase {
         PropChange.transform.position = aimPos;
 
         if (isHanZiCard) {
-            UICardAdd1 uiCardAdd1 = UIMgr.Single().CreateOrGetUI<UICardAdd1>(ClientGlobalData.UIPrefabPath + "WordAddOne");
+            UIPersonAdd1 uiCardAdd1 = UIMgr.Single().CreateOrGetUI<UIPersonAdd1>(ClientGlobalData.UIPrefabPath + "WordAddOne");
             uiCardAdd1.gameObject.transform.parent = PropChange.transform;
         } else {
-            UICardAdd1 uiCardAdd1 = UIMgr.Single().CreateOrGetUI<UICardAdd1>(ClientGlobalData.UIPrefabPath + "PersonAddOne");
+            UIPersonAdd1 uiCardAdd1 = UIMgr.Single().CreateOrGetUI<UIPersonAdd1>(ClientGlobalData.UIPrefabPath + "PersonAddOne");
             uiCardAdd1.gameObject.transform.parent = PropChange.transform;
         }
     }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using LitJson;
 using UnityEngine;
 using System;
-using P31RestKit;
 
 public class LoginServerStep : StepBase
 {

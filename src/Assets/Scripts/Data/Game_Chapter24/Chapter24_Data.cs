@@ -161,7 +161,7 @@ public class Chapter24_Data
 
         #region 事件27
         ChapterEventData eventData27 = new ChapterEventData();
-        eventData25.SetSinglePersonData("c24-25", "xiaobai_sp_3", "XiaoBai", "Bone 7");
+        eventData27.SetSinglePersonData("c24-25", "xiaobai_sp_3", "XiaoBai", "Bone 7");
         #endregion
 
         #region 事件28 沙僧...

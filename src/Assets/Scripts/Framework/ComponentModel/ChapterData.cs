@@ -168,7 +168,7 @@ public class ClickWordData
     public string WordSpriteAtals;//汉字精灵地图
     public string FingerName;//手指骨骼动画上的名字
     public string boxColliderSize; //动画骨骼boxCollider size
-    public ClickWordData(string _WordSpriteName, string _WordSpriteAtals, string _FingerName, string _boxColliderSize)
+    public ClickWordData(string _WordSpriteName, string _WordSpriteAtals, string _FingerName = "ZiFinger", string _boxColliderSize = "0,0,2,2")
     {
         this.WordSpriteName = _WordSpriteName;
         this.WordSpriteAtals = _WordSpriteAtals;

@@ -24,4 +24,10 @@ public enum _eEtType : short
     EtInviteFriends,
     EtLostCity,
     EtGuide,
+
+    // 调用方引用的其它类型：EtRoot 即根实体 EtNode；其余没有实体，查找得 null
+    EtRoot = EtNode,
+    EtHome = 100,
+    EtHall = 101,
+    EtSession = 102,
 }

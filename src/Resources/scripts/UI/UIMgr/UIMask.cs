@@ -1,5 +1,4 @@
 using UnityEngine;
-using Calrobex;
 
 public class UIMask : MonoBehaviour
 {    

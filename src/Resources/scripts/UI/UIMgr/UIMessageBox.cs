@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System;
-using Calrobex;
 using UnityEngine;
-using AppDto;
 public class UIMessageBox : UIKeyBoardBase
 {    
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using LitJson;
-using P31RestKit;
 
 
 public class ChapterMgr : CollectionAnimManager

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Eb;
-using Oracle_Bag;
 
 public class CEtClientBagMgr : CEntity
 {

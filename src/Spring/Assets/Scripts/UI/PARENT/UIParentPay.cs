@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LitJson;
-using pb;
 using UnityEngine;
 
 public class UIParentPay : UIKeyBoardBase

@@ -1,5 +1,4 @@
 using LitJson;
-using pb;
 using System;
 using System.Collections.Generic;
 using System.Linq;

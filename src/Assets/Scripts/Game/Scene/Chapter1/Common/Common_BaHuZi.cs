@@ -1,6 +1,5 @@
 using UnityEngine;
 using LitJson;
-using P31RestKit;
 
 
 

@@ -1,0 +1,19 @@
+/// <summary>
+/// 卡包页签: UICardPerson 发 1..5, UICardWord 发 11..16.
+/// RoleAll/WordAll 为全部, 其余页签与 RoleCardData.roleType / WordCardData.type 的值相同
+/// </summary>
+public enum GameCardType
+{
+    RoleAll = 1,
+    RoleType2 = 2,
+    RoleType3 = 3,
+    RoleType4 = 4,
+    RoleType5 = 5,
+
+    WordAll = 11,
+    WordType12 = 12,
+    WordType13 = 13,
+    WordType14 = 14,
+    WordType15 = 15,
+    Oracle = 16,        // 甲骨文
+}

@@ -1,0 +1,143 @@
+// Stand-in for the Unity player's loop: the host API (not Unity API) the Player and the tests drive, written for this project.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+    public static class PlayerLoop
+    {
+        // fresh engine: no objects, Time 0, PlayerPrefs kept in a file in that folder
+        public static void Reset(string persistentDataPath)
+        {
+            Engine.Clear();
+            Time.Reset();
+            Input.Reset();
+            Resources.Clear();
+            Application.loadedLevelName = "";
+            Application.persistentDataPath = Path.GetFullPath(persistentDataPath);
+            Directory.CreateDirectory(Application.persistentDataPath);
+            PlayerPrefs.Load();
+        }
+
+        public static void Frame(float dt) => Engine.Frame(dt);
+
+        public static void Run(float seconds, float dt = 0.02f)
+        {
+            int n = Math.Max(1, (int)Math.Ceiling(seconds / dt - 1e-4));
+            for (int i = 0; i < n; i++) Frame(dt);
+        }
+
+        public static string Look()
+        {
+            var sb = new StringBuilder();
+            sb.Append("scene \"").Append(Application.loadedLevelName).Append("\" at ").Append(Time.time.ToString("F2", CultureInfo.InvariantCulture)).AppendLine("s");
+            foreach (var r in Engine.Roots()) Dump(sb, r, 1);
+            return sb.ToString();
+        }
+
+        static void Dump(StringBuilder sb, GameObject g, int depth)
+        {
+            sb.Append(' ', depth * 2).Append(g.name);
+            if (!g.activeSelf) { sb.AppendLine(" (inactive)"); return; }
+            var kinds = new List<string>();
+            var says = new List<string>();
+            foreach (var c in g.components)
+            {
+                if (c is Transform || c.destroyed) continue;
+                bool on = !(c is Behaviour b) || b.enabled;
+                kinds.Add(on ? c.GetType().Name : c.GetType().Name + "(off)");
+                string d = null;
+                if (on) { try { d = c.HostDescribe(); } catch (Exception e) { d = "?" + e.GetType().Name; } }
+                if (!string.IsNullOrEmpty(d)) says.Add(d);
+            }
+            if (kinds.Count > 0) sb.Append(" [").Append(string.Join(", ", kinds)).Append(']');
+            if (says.Count > 0) sb.Append("  ").Append(string.Join("; ", says));
+            sb.AppendLine();
+            foreach (var ch in g.tr.children.ToArray()) if (!ch.destroyed) Dump(sb, ch.go, depth + 1);
+        }
+
+        public static GameObject FindActive(string nameOrPath) => string.IsNullOrEmpty(nameOrPath) ? null : Engine.FindActive(nameOrPath);
+
+        // the first active object: its OnClick (NGUI's UIEventListener calls onClick) and OnMouseDown; a disabled collider blocks it.
+        // True when something took the click.
+        public static bool Click(string nameOrPath)
+        {
+            var g = FindActive(nameOrPath);
+            if (g == null) return false;
+            bool hasCollider = false, enabledCollider = false;
+            foreach (var c in g.components)
+            {
+                if (c.destroyed) continue;
+                if (c is Collider col) { hasCollider = true; enabledCollider |= col.enabled; }
+                if (c is Collider2D c2) { hasCollider = true; enabledCollider |= c2.enabled; }
+            }
+            if (hasCollider && !enabledCollider) return false;
+            bool any = Engine.Send(g, "OnClick", null, false, SendMessageOptions.DontRequireReceiver);
+            return Engine.Send(g, "OnMouseDown", null, false, SendMessageOptions.DontRequireReceiver) || any;
+        }
+
+        public static bool Type(string nameOrPath, string text)
+        {
+            var g = FindActive(nameOrPath);
+            bool any = false;
+            if (g != null) foreach (var c in g.components.ToArray()) if (!c.destroyed) any |= c.HostType(text);
+            return any;
+        }
+
+        public static bool Trigger(string nameOrPath, string tag)
+        {
+            var g = FindActive(nameOrPath);
+            bool any = false;
+            if (g != null) foreach (var c in g.components.ToArray()) if (!c.destroyed) any |= c.HostTrigger(tag);
+            return any;
+        }
+
+        public static void PressKey(KeyCode key) => Input.pressed = key;
+
+        // an object of the (not shipped) scene carrying that script with those serialized values
+        public static GameObject Open(string className, IDictionary<string, string> fields)
+        {
+            var type = Engine.ProjectType(className, true);
+            if (type == null) { Debug.LogError("open: no component class " + className); return null; }
+            var g = new GameObject(className) { placeholder = true };
+            Engine.Add(g, type, c =>
+            {
+                if (fields == null) return;
+                foreach (var kv in fields)
+                {
+                    var f = type.GetField(kv.Key, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase);
+                    if (f == null) { Debug.LogError("open: " + className + " has no field " + kv.Key); continue; }
+                    try { f.SetValue(c, Parse(kv.Value, f.FieldType, g, f.Name)); }
+                    catch (Exception e) { Debug.LogError("open: " + kv.Key + "=" + kv.Value + ": " + e.Message); }
+                }
+            });
+            return g;
+        }
+
+        // VALUE: a number, word or enum name; "a,b,c" for a list or array; for Unity objects the names of
+        // placeholder children carrying that component (a count N for a list: children FIELD0..FIELD{N-1})
+        static object Parse(string s, System.Type t, GameObject g, string field)
+        {
+            if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
+            {
+                var et = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];
+                var parts = s.Length == 0 ? new string[0] : s.Split(',');
+                if (typeof(Object).IsAssignableFrom(et) && parts.Length == 1 && int.TryParse(parts[0], out int n))
+                {
+                    parts = new string[n];
+                    for (int i = 0; i < n; i++) parts[i] = field + i;
+                }
+                var arr = Array.CreateInstance(et, parts.Length);
+                for (int i = 0; i < parts.Length; i++) arr.SetValue(Parse(parts[i].Trim(), et, g, field), i);
+                return t.IsArray ? arr : Activator.CreateInstance(t, arr);
+            }
+            if (t == typeof(GameObject)) return g.tr.Child(s, true).go;
+            if (typeof(Component).IsAssignableFrom(t)) return g.tr.Child(s, true).go.GetComponent(t);
+            if (typeof(Object).IsAssignableFrom(t)) return Assets.Make(t, s);
+            return t.IsEnum ? Enum.Parse(t, s, true) : Engine.Convert(s, t);
+        }
+    }
+}
