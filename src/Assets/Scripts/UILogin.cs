@@ -95,6 +95,7 @@ public class UILogin : MonoBehaviour
 
     private void HandleButtonClickEvent_1(GameObject go)
     {
+        curGameObject = go;
         if (go.name == "StartRegistor_Button")
         {
             StartCoroutine(delayDo("Register_Button"));
