@@ -7,15 +7,6 @@ namespace LitJson
 {
     public interface IJsonWrapper : IDictionary
     {
-        bool IsArray { get; }
-        bool IsBoolean { get; }
-        bool IsDouble { get; }
-        bool IsInt { get; }
-        bool IsLong { get; }
-        bool IsObject { get; }
-        bool IsString { get; }
-
-        JsonType GetJsonType();
         void SetJsonType(JsonType type);
 
         void SetBoolean(bool val);
@@ -26,7 +17,5 @@ namespace LitJson
 
         // appends an element to an array value
         int Add(object value);
-
-        string ToJson();
     }
 }

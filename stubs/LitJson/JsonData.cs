@@ -106,14 +106,6 @@ namespace LitJson
                 if (type == JsonType.Object) return members[i].Value;
                 throw new InvalidOperationException("JsonData is neither an array nor an object");
             }
-            set
-            {
-                if (type == JsonType.None) SetJsonType(JsonType.Array);
-                if (type == JsonType.Array) list[i] = value;
-                else if (type == JsonType.Object)
-                    members[i] = new KeyValuePair<string, JsonData>(members[i].Key, value);
-                else throw new InvalidOperationException("JsonData is neither an array nor an object");
-            }
         }
 
         public int Add(object value)
@@ -168,23 +160,6 @@ namespace LitJson
             if (data.type == JsonType.Object || data.type == JsonType.Array)
                 throw new InvalidCastException("JsonData " + data.type + " doesn't hold a string");
             return data.ToString();
-        }
-
-        public static explicit operator int(JsonData data) { return Convert.ToInt32(data.Number(), CultureInfo.InvariantCulture); }
-        public static explicit operator long(JsonData data) { return Convert.ToInt64(data.Number(), CultureInfo.InvariantCulture); }
-        public static explicit operator double(JsonData data) { return Convert.ToDouble(data.Number(), CultureInfo.InvariantCulture); }
-
-        public static explicit operator bool(JsonData data)
-        {
-            if (data.type != JsonType.Boolean) throw new InvalidCastException("JsonData doesn't hold a boolean");
-            return data.boolValue;
-        }
-
-        private object Number()
-        {
-            if (type != JsonType.Int && type != JsonType.Long && type != JsonType.Double)
-                throw new InvalidCastException("JsonData doesn't hold a number");
-            return Value;
         }
 
         private void EnsureObject()

@@ -65,11 +65,4 @@ public class EventDelegate
         }
         list.Add(ev);
     }
-
-    public static void Set(List<EventDelegate> list, Callback callback)
-    {
-        if (list == null) return;
-        list.Clear();
-        list.Add(new EventDelegate(callback));
-    }
 }

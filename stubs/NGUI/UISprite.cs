@@ -17,7 +17,7 @@ public class UISprite : UIBasicSprite
     }
 
     // As NGUI: the widget takes the size of its sprite in the atlas (padding included).
-    public override void MakePixelPerfect()
+    public void MakePixelPerfect()
     {
         if (mAtlas == null || string.IsNullOrEmpty(mSpriteName)) return;
         UISpriteData sp = mAtlas.GetSprite(mSpriteName);

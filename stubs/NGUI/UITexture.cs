@@ -8,15 +8,6 @@ public class UITexture : UIBasicSprite
 
     public Texture mainTexture { get { return mTexture; } set { mTexture = value; } }
 
-    public override void MakePixelPerfect()
-    {
-        if (mTexture != null)
-        {
-            width = mTexture.width;
-            height = mTexture.height;
-        }
-    }
-
     protected internal override string HostDescribe()
     {
         return mTexture != null ? "texture " + mTexture.name : null;

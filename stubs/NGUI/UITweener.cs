@@ -40,8 +40,6 @@ public abstract class UITweener : MonoBehaviour
         }
     }
 
-    public float tweenFactor { get { return mFactor; } }
-
     // A tween on a blank prefab, like one just added in the editor, holds the current value as from and to.
     protected virtual void Awake()
     {

@@ -35,9 +35,6 @@ public class UIWidget : UIRect
         width = w;
         height = h;
     }
-
-    // Base widgets have no natural size; sprites and textures take the size of their art.
-    public virtual void MakePixelPerfect() { }
 }
 
 public abstract class UIBasicSprite : UIWidget

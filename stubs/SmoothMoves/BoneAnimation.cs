@@ -14,7 +14,6 @@ namespace SmoothMoves
 
     public class UserTriggerEvent
     {
-        public string animationName;
         public string tag;
         public Transform boneTransform;
         public BoneAnimation boneAnimation;
@@ -26,14 +25,13 @@ namespace SmoothMoves
         public string name;        // null: a placeholder clip no caller has named yet
         public float length = BoneAnimation.PlaceholderClipLength;
         public float time;
-        public WrapMode wrapMode = WrapMode.Once;
 
         float mSpeed = 1f;
         public float speed { get { return mSpeed; } set { mSpeed = value; } }
 
         internal AnimationStateSM Clone()
         {
-            return new AnimationStateSM { name = name, length = length, time = time, wrapMode = wrapMode, mSpeed = mSpeed };
+            return new AnimationStateSM { name = name, length = length, time = time, mSpeed = mSpeed };
         }
     }
 
@@ -95,15 +93,8 @@ namespace SmoothMoves
             st.time += Time.deltaTime * st.speed;
             if (st.time >= st.length || st.time < 0f)
             {
-                if ((st.wrapMode == WrapMode.Loop || st.wrapMode == WrapMode.PingPong) && st.length > 0f)
-                {
-                    st.time = st.time - (float)Math.Floor(st.time / st.length) * st.length;
-                }
-                else
-                {
-                    st.time = st.time < 0f ? 0f : st.length;
-                    mPlaying = false;
-                }
+                st.time = st.time < 0f ? 0f : st.length;
+                mPlaying = false;
             }
         }
 
@@ -168,12 +159,6 @@ namespace SmoothMoves
         {
             EnsureOwn();
             return PlayState(animationIndex);
-        }
-
-        public bool IsPlaying(string animationName)
-        {
-            EnsureOwn();
-            return mPlaying && mCurrent >= 0 && mAnimationStates[mCurrent].name == animationName;
         }
 
         public void Stop()
@@ -282,14 +267,13 @@ namespace SmoothMoves
         }
 
         // The host fires a user-trigger tag (the tags live in the animation data): the delegates
-        // get an event with that tag, the current clip, and the bone named after the tag.
+        // get an event with that tag and the bone named after the tag.
         protected internal override bool HostTrigger(string tag)
         {
             EnsureOwn();
             UserTriggerEvent evt = new UserTriggerEvent
             {
                 tag = tag,
-                animationName = CurrentName,
                 boneAnimation = this,
                 boneTransform = GetBoneTransform(string.IsNullOrEmpty(tag) ? "Bone" : tag),
             };

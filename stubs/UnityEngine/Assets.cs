@@ -10,25 +10,22 @@ namespace UnityEngine
     {
         readonly byte[] data;
         internal TextAsset(string name, byte[] data) { this.name = name; this.data = data; }
-        public byte[] bytes => data;
         public string text => Assets.Text(data);
         public override string ToString() => text;
     }
     public class Texture : Object
     {
-        public int width { get; internal set; } = 100;
-        public int height { get; internal set; } = 100;
+        public int width { get; } = 100;
+        public int height { get; } = 100;
     }
     public class Texture2D : Texture { }
     public class Sprite : Object
     {
-        public Texture2D texture { get; internal set; }
-        public Rect rect { get; internal set; }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, name = texture?.name ?? "" };
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { name = texture?.name ?? "" };
     }
     public class Font : Object { }
-    public sealed class AudioClip : Object { public float length { get; internal set; } }                 // placeholder sounds last 0 s
-    public sealed class AnimationClip : Object { public float length { get; internal set; } = 1; public WrapMode wrapMode; }
+    public sealed class AudioClip : Object { public float length { get; } }                 // placeholder sounds last 0 s
+    public sealed class AnimationClip : Object { public float length { get; } = 1; }
 
     internal static class Assets
     {
@@ -43,7 +40,7 @@ namespace UnityEngine
         internal static Object Make(Type t, string name)
         {
             Object o;
-            if (t == typeof(Sprite)) o = new Sprite { texture = new Texture2D { name = name } };
+            if (t == typeof(Sprite)) o = new Sprite();
             else if (t == typeof(Texture) || t == typeof(Texture2D)) o = new Texture2D();
             else if (t == typeof(TextAsset)) o = new TextAsset(name, new byte[0]);
             else if (t.IsAbstract || typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject) || t.GetConstructor(Type.EmptyTypes) == null) return null;
@@ -112,7 +109,6 @@ namespace UnityEngine
         public Object Load(string name) => Load(name, null);
         public Object Load(string name, Type type) =>
             Assets.Placeholder(name.Substring(name.LastIndexOf('/') + 1), type ?? Assets.Guess(this.name + "/" + name));
-        public T LoadAsset<T>(string name) where T : Object => Load(name, typeof(T)) as T;
         public void Unload(bool unloadAllLoadedObjects) { }
     }
 

@@ -38,7 +38,7 @@ namespace UnityEngine
     }
 
     public abstract class Collider : Component { public bool enabled = true; }
-    public sealed class BoxCollider : Collider { public Vector3 size = Vector3.one, center; }
+    public sealed class BoxCollider : Collider { public Vector3 size = Vector3.one; }
     public abstract class Collider2D : Behaviour { }
     public sealed class BoxCollider2D : Collider2D { public Vector2 size = Vector2.one, center; }
 
@@ -50,7 +50,6 @@ namespace UnityEngine
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite;
-        public Color color = Color.white;
         protected internal override string HostDescribe() => enabled && sprite != null ? "sprite " + sprite.name : null;
     }
     public class SkinnedMeshRenderer : Renderer { }
@@ -87,16 +86,13 @@ namespace UnityEngine
             clips.Add(new KeyValuePair<string, AnimationClip>(newName, clip));
         }
         public bool Play() => Begin(clip, clip?.name);
-        public bool Play(string animation) => Begin(clips.Find(c => c.Key == animation).Value, animation);
         bool Begin(AnimationClip c, string n)
         {
             if (c == null) return false;
             playing = c; playingName = n; started = Time.t;
             return true;
         }
-        public void Stop() => playing = null;
         public bool isPlaying => playing != null && (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || Time.t - started < playing.length);
-        public bool IsPlaying(string name) => isPlaying && playingName == name;
         protected internal override string HostDescribe() => isPlaying ? "animation " + playingName : null;
     }
 
@@ -104,20 +100,17 @@ namespace UnityEngine
     {
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         public void SetBool(string name, bool value) => bools[name] = value;
-        public bool GetBool(string name) => bools.TryGetValue(name, out var v) && v;
     }
 
     // plays its clip for the clip's length (placeholder sounds last 0 s); nothing is heard
     public sealed class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool loop, mute, playOnAwake = true;
-        public float volume = 1, pitch = 1;
+        public bool loop;
         bool playing;
         double started;
         public void Play() { playing = true; started = Time.real; }
         public void Stop() => playing = false;
-        public void Pause() => playing = false;
         public bool isPlaying => playing && clip != null && (loop || Time.real - started < clip.length);
         protected internal override string HostDescribe() => isPlaying ? "sound " + clip.name + (loop ? " (loop)" : "") : null;
     }

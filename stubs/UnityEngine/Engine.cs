@@ -13,7 +13,7 @@ namespace UnityEngine
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Pending> invokes = new List<Pending>();
-        internal class Pending { public MonoBehaviour owner; public string name; public double due; public float rate; }
+        internal class Pending { public MonoBehaviour owner; public string name; public double due; }
         static readonly List<KeyValuePair<Object, double>> doomed = new List<KeyValuePair<Object, double>>();
         static readonly List<Component> toWake = new List<Component>();
         static int suspend, fillDepth;
@@ -39,7 +39,6 @@ namespace UnityEngine
         {
             foreach (var g in objects.ToArray()) if (!g.destroyed && g.tr._parent == null) yield return g;
         }
-        internal static string PathOf(GameObject g) => g.tr._parent == null ? g.name : PathOf(g.tr._parent.go) + "/" + g.name;
         static bool PathIs(GameObject g, string path)
         {
             var parts = path.Split('/');
@@ -73,9 +72,6 @@ namespace UnityEngine
             if (go == null || go.destroyed) return null;
             if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract)
             { Debug.LogError("AddComponent: " + type + " can't be added"); return null; }
-            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var need in new[] { r.m_Type0, r.m_Type1 })
-                    if (need != null && !go.components.Exists(c => !c.destroyed && need.IsInstanceOfType(c)) && Concrete(need) != null) Add(go, Concrete(need), null);
             suspend++;
             try
             {
@@ -172,7 +168,7 @@ namespace UnityEngine
             foreach (var p in invokes.ToArray())
             {
                 if (!invokes.Contains(p) || Time.t < p.due - 1e-6) continue;
-                if (p.rate > 0) p.due += p.rate; else invokes.Remove(p);
+                invokes.Remove(p);
                 var m = Method(p.owner.GetType(), p.name, 0, true);
                 if (m == null) Debug.LogError("Trying to Invoke method: " + p.owner.GetType().Name + "." + p.name + " couldn't be called.");
                 else Call(p.owner, m, null);
@@ -194,7 +190,6 @@ namespace UnityEngine
                 pendingLevel = null;
                 foreach (var r in Roots()) if (!r.keep) DestroyNow(r);
                 Application.loadedLevelName = level;
-                Time.levelStart = Time.t;
             }
             behaviours.RemoveAll(b => b.destroyed);
             objects.RemoveAll(o => o.destroyed);
@@ -420,7 +415,7 @@ namespace UnityEngine
 
         static GameObject CopyTree(GameObject s, Transform parent, Dictionary<Object, Object> map)
         {
-            var g = new GameObject(s.name, false) { active = s.active, tag = s.tag, layer = s.layer, placeholder = s.placeholder };
+            var g = new GameObject(s.name, false) { active = s.active, tag = s.tag, placeholder = s.placeholder };
             map[s] = g; map[s.tr] = g.tr;
             g.tr.localPosition = s.tr.localPosition; g.tr.localRotation = s.tr.localRotation; g.tr.localScale = s.tr.localScale;
             if (parent != null) { g.tr._parent = parent; parent.children.Add(g.tr); }

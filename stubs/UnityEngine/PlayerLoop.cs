@@ -22,12 +22,10 @@ namespace UnityEngine
             PlayerPrefs.Load();
         }
 
-        public static void Frame(float dt) => Engine.Frame(dt);
-
         public static void Run(float seconds, float dt = 0.02f)
         {
             int n = Math.Max(1, (int)Math.Ceiling(seconds / dt - 1e-4));
-            for (int i = 0; i < n; i++) Frame(dt);
+            for (int i = 0; i < n; i++) Engine.Frame(dt);
         }
 
         public static string Look()

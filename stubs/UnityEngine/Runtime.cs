@@ -9,16 +9,14 @@ namespace UnityEngine
 {
     public static class Time
     {
-        internal static double t, real, levelStart;
+        internal static double t, real;
         public static float time => (float)t;
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float realtimeSinceStartup => (float)real;
-        public static float timeSinceLevelLoad => (float)(t - levelStart);
         public static float timeScale { get; set; } = 1;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
         public static int frameCount { get; private set; }
-        internal static void Reset() { t = real = levelStart = 0; deltaTime = unscaledDeltaTime = 0; timeScale = 1; frameCount = 0; }
+        internal static void Reset() { t = real = 0; deltaTime = unscaledDeltaTime = 0; timeScale = 1; frameCount = 0; }
         internal static void Advance(float dt)
         {
             frameCount++;
@@ -32,11 +30,8 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(Text(message));
-        public static void Log(object message, Object context) => Log(message);
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + Text(message));
-        public static void LogWarning(object message, Object context) => LogWarning(message);
         public static void LogError(object message) => Console.WriteLine("Error: " + Text(message));
-        public static void LogError(object message, Object context) => LogError(message);
         public static void LogException(Exception exception) => Console.WriteLine("Exception: " + exception);
         static string Text(object m) => m == null ? "Null" : m.ToString();
     }
@@ -56,7 +51,7 @@ namespace UnityEngine
                 var p = line.Split('\t');
                 if (p.Length != 3) continue;
                 string k = Unescape(p[1]), v = Unescape(p[2]);
-                prefs[k] = p[0] == "i" ? int.Parse(v, CultureInfo.InvariantCulture) : p[0] == "f" ? float.Parse(v, CultureInfo.InvariantCulture) : (object)v;
+                prefs[k] = p[0] == "i" ? int.Parse(v, CultureInfo.InvariantCulture) : (object)v;
             }
         }
         public static void Save()
@@ -65,8 +60,8 @@ namespace UnityEngine
             var sb = new StringBuilder();
             foreach (var kv in prefs)
             {
-                string kind = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-                string v = kv.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+                string kind = kv.Value is int ? "i" : "s";
+                string v = Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
                 sb.Append(kind).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(v)).Append('\n');
             }
             Directory.CreateDirectory(Application.persistentDataPath);
@@ -88,16 +83,11 @@ namespace UnityEngine
 
         public static void SetString(string key, string value) => Set(key, value ?? "");
         public static void SetInt(string key, int value) => Set(key, value);
-        public static void SetFloat(string key, float value) => Set(key, value);
         public static string GetString(string key) => GetString(key, "");
         public static string GetString(string key, string defaultValue) => prefs.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
         public static int GetInt(string key) => GetInt(key, 0);
         public static int GetInt(string key, int defaultValue) => prefs.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
-        public static float GetFloat(string key) => GetFloat(key, 0);
-        public static float GetFloat(string key, float defaultValue) => prefs.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
         public static bool HasKey(string key) => prefs.ContainsKey(key);
-        public static void DeleteKey(string key) { if (prefs.Remove(key)) Save(); }
-        public static void DeleteAll() { prefs.Clear(); Save(); }
     }
 
     public static class Application
@@ -152,23 +142,14 @@ namespace UnityEngine
         internal static void EndFrame() { current = KeyCode.None; Event.current.Set(current); }
         internal static void Reset() { pressed = KeyCode.None; EndFrame(); }
         static bool Is(KeyCode k) => k != KeyCode.None && current == k;
-        public static bool GetKey(KeyCode key) => Is(key);
-        public static bool GetKeyDown(KeyCode key) => Is(key);
-        public static bool GetKeyUp(KeyCode key) => Is(key);
-        public static bool GetMouseButton(int button) => false;
-        public static bool GetMouseButtonDown(int button) => false;
         public static bool GetMouseButtonUp(int button) => false;
-        public static Vector3 mousePosition => Vector3.zero;
-        public static int touchCount => 0;
-        public static bool GetButton(string buttonName) => Button(buttonName);
-        public static bool GetButtonDown(string buttonName) => Button(buttonName);
         public static bool GetButtonUp(string buttonName) => Button(buttonName);
         static bool Button(string name)
         {
             switch (name)
             {
                 case "Fire1": return Is(KeyCode.LeftControl) || Is(KeyCode.Mouse0) || Is(KeyCode.JoystickButton0);
-                case "Enter": case "Submit": return Is(KeyCode.Return) || Is(KeyCode.KeypadEnter);
+                case "Enter": return Is(KeyCode.Return) || Is(KeyCode.KeypadEnter);
                 case "Left": return Is(KeyCode.LeftArrow);
                 case "Right": return Is(KeyCode.RightArrow);
                 case "Up": return Is(KeyCode.UpArrow);
@@ -197,11 +178,4 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public sealed class RequireComponent : Attribute
-    {
-        public Type m_Type0, m_Type1;
-        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-    }
 }

@@ -14,7 +14,6 @@ namespace UnityEngine
         internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
         internal readonly List<KeyValuePair<string, byte[]>> files = new List<KeyValuePair<string, byte[]>>();
         public void AddField(string fieldName, string value) => fields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
-        public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
         public void AddBinaryData(string fieldName, byte[] contents) => files.Add(new KeyValuePair<string, byte[]>(fieldName, contents));
 
         internal HttpContent Content()
@@ -45,7 +44,6 @@ namespace UnityEngine
         public bool isDone => done;
         public float progress => done ? 1 : 0;
         public string error => done ? err : null;
-        public byte[] bytes => done ? data : null;
         public string text => done ? Assets.Text(data) ?? "" : "";
         public AssetBundle assetBundle => done && err == null ? new AssetBundle { name = Path.GetFileNameWithoutExtension(new Uri(url).AbsolutePath) } : null;
 
