@@ -5,15 +5,6 @@
 public enum GameCardType
 {
     RoleAll = 1,
-    RoleType2 = 2,
-    RoleType3 = 3,
-    RoleType4 = 4,
-    RoleType5 = 5,
-
     WordAll = 11,
-    WordType12 = 12,
-    WordType13 = 13,
-    WordType14 = 14,
-    WordType15 = 15,
     Oracle = 16,        // 甲骨文
 }
