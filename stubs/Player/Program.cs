@@ -2,6 +2,7 @@
 // runs fixed-step frames and reads commands from standard input. Written for this project.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using UnityEngine;
@@ -63,7 +64,7 @@ public static class Program
         switch (cmd)
         {
             case "look": Console.Write(PlayerLoop.Look()); return;
-            case "wait": PlayerLoop.Run(float.Parse(Arg(1), System.Globalization.CultureInfo.InvariantCulture), Step); return;
+            case "wait": PlayerLoop.Run(float.Parse(Arg(1), CultureInfo.InvariantCulture), Step); return;
             case "click": Say(PlayerLoop.Click(Arg(1)), "clicked " + w[1], "no active object " + w[1] + " took the click"); break;
             case "type": Say(PlayerLoop.Type(Arg(1), string.Join(" ", w.GetRange(2, w.Count - 2))), "typed into " + w[1], "no input at " + w[1]); break;
             case "trigger": Say(PlayerLoop.Trigger(Arg(1), Arg(2)), "triggered " + w[2] + " on " + w[1], "nothing took " + w[2] + " at " + w[1]); break;
@@ -71,6 +72,17 @@ public static class Program
                 var key = (KeyCode)Enum.Parse(typeof(KeyCode), Arg(1), true);
                 PlayerLoop.PressKey(key);
                 Console.WriteLine("[player] key " + key);
+                break;
+            case "drag":
+                var delta = new Vector2(float.Parse(Arg(2), CultureInfo.InvariantCulture), float.Parse(Arg(3), CultureInfo.InvariantCulture));
+                Say(PlayerLoop.Drag(Arg(1), delta), "dragged " + w[1], "nothing took the press at " + w[1]);
+                break;
+            case "post":
+                // stands for a click on an element of a list that a prefab would fill (blank placeholders have none)
+                var param = new List<object>();
+                for (int i = 2; i < w.Count; i++) param.Add(int.TryParse(w[i], out int n) ? n : (object)w[i]);
+                UIMgr.Single().postMsg(int.Parse(Arg(1)), param.Count > 0 ? param : null);
+                Console.WriteLine("[player] posted " + w[1]);
                 break;
             case "open":
                 var fields = new Dictionary<string, string>();
@@ -82,7 +94,7 @@ public static class Program
                 Say(PlayerLoop.Open(Arg(1), fields) != null, "opened " + w[1], "can't open " + w[1]);
                 break;
             default:
-                Console.WriteLine("[player] commands: look | click NAME | type NAME TEXT | key KEYCODE | trigger NAME TAG | wait SECONDS | open CLASS [FIELD=VALUE ...] | quit");
+                Console.WriteLine("[player] commands: look | click NAME | type NAME TEXT | key KEYCODE | trigger NAME TAG | drag NAME DX DY | post ID [PARAM ...] | wait SECONDS | open CLASS [FIELD=VALUE ...] | quit");
                 return;
         }
         PlayerLoop.Run(0.1f, Step);

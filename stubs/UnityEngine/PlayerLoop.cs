@@ -95,6 +95,21 @@ namespace UnityEngine
 
         public static void PressKey(KeyCode key) => Input.pressed = key;
 
+        // NGUI's press, drag in steps of at most 20 units a frame, release on the first active object of that name
+        public static bool Drag(string nameOrPath, Vector2 delta)
+        {
+            var g = FindActive(nameOrPath);
+            if (g == null || !Engine.Send(g, "OnPress", true, true, SendMessageOptions.DontRequireReceiver)) return false;
+            int steps = Math.Max(1, (int)Math.Ceiling(Math.Max(Math.Abs(delta.x), Math.Abs(delta.y)) / 20f));
+            for (int i = 0; i < steps; i++)
+            {
+                Engine.Send(g, "OnDrag", new Vector2(delta.x / steps, delta.y / steps), true, SendMessageOptions.DontRequireReceiver);
+                Run(0.02f);
+            }
+            Engine.Send(g, "OnPress", false, true, SendMessageOptions.DontRequireReceiver);
+            return true;
+        }
+
         // an object of the (not shipped) scene carrying that script with those serialized values
         public static GameObject Open(string className, IDictionary<string, string> fields)
         {
