@@ -1,0 +1,170 @@
+using UnityEngine;
+using S = MainLineSmallMapItemStatus;
+
+namespace Game.Tests;
+
+public class LobbyTests : GameRun
+{
+    string AccountsFile => Path.Combine(Data, "server", "accounts.json");
+
+    // 新账号: 欢迎画面, 介绍页翻到最后打开选卡界面, 选悟空卡
+    void EnterAsNewPlayer()
+    {
+        Start();
+        TapWelcome();
+        Click("rightButton");
+        Wait(1f);
+        Click("WuKong");
+    }
+
+    // post 代替点击预制体列表中的元素 (回合地图格子, 章节格子)
+    static void Post(int id, params object[] param)
+    {
+        UIMgr.Single().postMsg(id, new List<object>(param));
+        Wait(0.5f);
+    }
+
+    static S[] Round1() => MainLineSmallMap.Instance.GetMainLineSmallInfo(1).Select(i => i.status).ToArray();
+
+    // 章节格子的点击 (UIChapterItem.HanldeEnterChapterEvent): 章节号和小地图给它的状态
+    static void ClickChapter(int chapter) => Post(5, chapter, (int)Round1()[chapter - 1]);
+
+    [Fact]
+    public void Introduction_LeadsToChoosingRole_LobbyShowsNameAndIcon_ServerHoldsThem()
+    {
+        Start();
+        TapWelcome();
+        Assert.Contains("UIGameIntroduce(Clone)", Look());
+
+        Click("rightButton");
+        Wait(1f);
+        string screen = Look();
+        Assert.DoesNotContain("UIGameIntroduce(Clone)", screen);
+        Assert.Contains("UISelectCardRole(Clone)", screen);
+
+        Click("WuKong");
+        screen = Look();
+        Assert.DoesNotContain("UISelectCardRole(Clone)", screen);
+        Assert.Contains("userName [UILabel]  label \"小石猴\"", screen);
+        Assert.Contains("userIcon [UISprite]  sprite shiHou-head", screen);
+        Assert.Contains("\"avartarID\":\"1\",\"profileName\":\"小石猴\",\"HeadIcon\":\"shiHou-head\"", File.ReadAllText(AccountsFile));
+
+        // 再次启动: 不再介绍, 名字来自服务器
+        Start();
+        TapWelcome();
+        screen = Look();
+        Assert.DoesNotContain("UIGameIntroduce(Clone)", screen);
+        Assert.Contains("userName [UILabel]  label \"小石猴\"", screen);
+    }
+
+    [Fact]
+    public void PlayerInfo_ShowsAccount_ChangingCardRenamesEverywhere_LockedCardNeedsInvite()
+    {
+        EnterAsNewPlayer();
+        Click("iconButton");
+        Wait(0.5f);
+        string screen = Look();
+        Assert.Contains("accountNameLabel [UILabel]  label \"" + PlayerPrefs.GetString("AccountUserName") + "\"", screen);
+        Assert.Contains("roleCardNicknameLabel [UILabel]  label \"石猴\"", screen);
+
+        Click("changeIconButton");
+        Click("JinKa");     // 齐天大圣卡: 未被邀请, 不能选
+        Assert.Contains("UISelectCardRole(Clone)", Look());
+        Click("NvHouZi");
+        screen = Look();
+        Assert.DoesNotContain("UISelectCardRole(Clone)", screen);
+        Assert.Contains("nickNameLabel [UILabel]  label \"小花\"", screen);
+        Assert.Contains("userName [UILabel]  label \"小花\"", screen);
+        Assert.Contains("\"profileName\":\"小花\",\"HeadIcon\":\"xiaoHua-head\"", File.ReadAllText(AccountsFile));
+    }
+
+    [Fact]
+    public void RoundMap_OpensWithChapterStates_FirstActiveThenClosedThenLocked()
+    {
+        EnterAsNewPlayer();
+        Post(4, 1);
+        Assert.Contains("UISmallMap(Clone)", Look());
+        Assert.Equal(new[] { S.Active, S.Close, S.Close, S.Locked, S.Locked, S.Locked, S.Locked }, Round1());
+
+        Click("CloseButton");
+        Wait(1f);
+        Assert.DoesNotContain("UISmallMap(Clone)", Look());
+    }
+
+    [Fact]
+    public void ChapterGate_FreeChapterGoesToTaskPanelAndLoading()
+    {
+        EnterAsNewPlayer();
+        Post(4, 1);
+        ClickChapter(1);
+        string screen = Look();
+        Assert.DoesNotContain("UISmallMap(Clone)", screen);
+        Assert.Contains("titleSprite [UISprite]  sprite today's task", screen);
+
+        Click("storyLineButton");
+        Wait(1f);
+        screen = Look();
+        Assert.Contains("UILoading(Clone)", screen);
+        Assert.DoesNotContain("UILobby(Clone)", screen);
+        Assert.Equal(1, PlayerData.curPlayChapterIndex);
+    }
+
+    [Fact]
+    public void ChapterGate_ClosedAndLockedChaptersShowTheirLockAndDoNotOpen()
+    {
+        EnterAsNewPlayer();
+        Post(4, 1);
+
+        ClickChapter(2);
+        Assert.Contains("需通过前一章才能玩此章节", Look());
+        Click("confimBtn");
+
+        ClickChapter(4);    // 关注公众号
+        Assert.Contains("UIFollowWeChat(Clone)", Look());
+
+        ClickChapter(6);    // 付费: 家长验证后打开家长中心
+        Assert.Contains("请付费购买课程", Look());
+        Click("confimBtn");
+        Assert.True(PlayerLoop.Drag("checkFingerMove", new Vector2(0, 10)));
+        Wait(1f);
+        Assert.DoesNotContain("UIParentPay(Clone)", Look());
+        Assert.True(PlayerLoop.Drag("checkFingerMove", new Vector2(0, 400)));
+        Wait(1f);
+        string screen = Look();
+        Assert.Contains("UIParentPay(Clone)", screen);
+        Assert.DoesNotContain("UIFamilyControl(Clone)", screen);
+        Assert.DoesNotContain("UITaskPanel(Clone)", screen);
+    }
+
+    [Fact]
+    public void ChapterGate_SecondChapterSameDayRefused_OpensNextDayOrWithTwoADay()
+    {
+        EnterAsNewPlayer();
+        string uid = PlayerPrefs.GetString("AccountUserName");
+        // 第1章今天已完成: 服务器上的进度, 本机记下的日期和今天已读次数
+        File.WriteAllText(AccountsFile, File.ReadAllText(AccountsFile).Replace("\"latestCompleteChapter\":\"0\"", "\"latestCompleteChapter\":\"1\""));
+        PlayerPrefs.SetString(uid + "Time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+        PlayerPrefs.SetInt(uid + "_TodayReadTimes", 1);
+
+        Start();
+        TapWelcome();
+        Post(4, 1);
+        Assert.Equal(new[] { S.Open, S.Close, S.Close }, Round1()[..3]);
+        ClickChapter(2);
+        Assert.Contains("今天已经不能再玩了,请明天继续", Look());
+        Assert.DoesNotContain("UITaskPanel(Clone)", Look());
+
+        PlayerPrefs.SetInt(uid + "_ReadCountEveryDay", 2);   // 家长设置每天两章
+        Start();
+        TapWelcome();
+        Assert.Equal(S.Active, Round1()[1]);
+
+        PlayerPrefs.SetInt(uid + "_ReadCountEveryDay", 1);
+        PlayerPrefs.SetString(uid + "Time", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"));
+        Start();
+        TapWelcome();
+        Assert.Equal(S.Active, Round1()[1]);
+        ClickChapter(2);
+        Assert.Contains("UITaskPanel(Clone)", Look());
+    }
+}
