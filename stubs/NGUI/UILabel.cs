@@ -2,6 +2,7 @@
 // Keeps text, font and size; the host's scene text shows it as: label "TEXT".
 using UnityEngine;
 
+[PlaceholderFrame]   // a label sits on its own background (dialog frame, bubble)
 public class UILabel : UIWidget
 {
     public enum Overflow

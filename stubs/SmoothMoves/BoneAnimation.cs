@@ -194,24 +194,28 @@ namespace SmoothMoves
             mUserTriggerDelegate += userTriggerDelegate;
         }
 
-        // Bones and their sprites are child transforms of the animation; a bone that is not
-        // there (the skeleton is art) is made as an empty child of that name.
+        // Bones are child transforms of the animation, each bone's sprite a child "Sprite" of its bone;
+        // a bone that is not there (the skeleton is art) is made as an empty child of that name.
         public Transform GetBoneTransform(string boneName)
         {
             if (string.IsNullOrEmpty(boneName)) return null;
-            Transform t = FindDeep(transform, boneName);
-            if (t != null) return t;
-            GameObject go = new GameObject(boneName);
-            t = go.transform;
-            t.parent = transform;
-            t.localPosition = Vector3.zero;
-            t.localScale = Vector3.one;
-            return t;
+            return FindDeep(transform, boneName) ?? MakeChild(transform, boneName);
         }
 
         public Transform GetSpriteTransform(string boneName)
         {
-            return GetBoneTransform(boneName);
+            Transform bone = GetBoneTransform(boneName);
+            if (bone == null) return null;
+            return bone.Find("Sprite") ?? MakeChild(bone, "Sprite");
+        }
+
+        static Transform MakeChild(Transform parent, string name)
+        {
+            Transform t = new GameObject(name).transform;
+            t.parent = parent;
+            t.localPosition = Vector3.zero;
+            t.localScale = Vector3.one;
+            return t;
         }
 
         static Transform FindDeep(Transform parent, string name)

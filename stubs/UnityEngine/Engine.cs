@@ -344,13 +344,16 @@ namespace UnityEngine
                         else if (!deep) continue;
                         else if (ft == typeof(GameObject)) v = c.go.tr.Child(f.Name, true).go;
                         else if (ft == typeof(Transform)) v = c.go.tr.Child(f.Name, true);
-                        else if (typeof(Component).IsAssignableFrom(ft)) { if (Concrete(ft) != null) v = c.go.tr.Child(f.Name, true).go.GetComponent(ft); }
+                        else if (typeof(Component).IsAssignableFrom(ft)) { if (Concrete(ft) != null) v = Frame(c.go.tr, f.Name, ft).Child(f.Name, true).go.GetComponent(ft); }
                         else if (typeof(Object).IsAssignableFrom(ft)) v = Assets.Make(ft, f.Name);
                         if (v != null) f.SetValue(c, v);
                     }
             }
             finally { fillDepth--; }
         }
+
+        // a widget that a prefab puts on a background of its own (PlaceholderFrame) gets a blank frame "<field>Frame" around it
+        static Transform Frame(Transform t, string field, Type ft) => ft.IsDefined(typeof(PlaceholderFrameAttribute), true) ? t.Child(field + "Frame", true) : t;
 
         internal static Type Concrete(Type t)
         {

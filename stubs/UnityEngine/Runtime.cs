@@ -178,4 +178,6 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
+    // host-side (not Unity API): a blank placeholder puts a field of this widget type inside a frame of its own, as prefabs do
+    [AttributeUsage(AttributeTargets.Class)] internal sealed class PlaceholderFrameAttribute : Attribute { }
 }
