@@ -110,13 +110,19 @@ namespace UnityEngine
             return true;
         }
 
-        // an object of the (not shipped) scene carrying that script with those serialized values
+        // an object of the (not shipped) scene carrying that script with those serialized values;
+        // "PARENT/CLASS" puts it under the first active object at PARENT, as the scene would nest it.
+        // A screen the game already made from a blank prefab takes the values instead (the prefab's list content).
         public static GameObject Open(string className, IDictionary<string, string> fields)
         {
+            int slash = className.LastIndexOf('/');
+            var parent = slash < 0 ? null : FindActive(className.Substring(0, slash));
+            if (slash >= 0 && parent == null) { Debug.LogError("open: no active object " + className.Substring(0, slash)); return null; }
+            className = className.Substring(slash + 1);
             var type = Engine.ProjectType(className, true);
             if (type == null) { Debug.LogError("open: no component class " + className); return null; }
-            var g = new GameObject(className) { placeholder = true };
-            Engine.Add(g, type, c =>
+            GameObject g = null;
+            Action<Component> init = c =>
             {
                 if (fields == null) return;
                 foreach (var kv in fields)
@@ -126,7 +132,13 @@ namespace UnityEngine
                     try { f.SetValue(c, Parse(kv.Value, f.FieldType, g, f.Name)); }
                     catch (Exception e) { Debug.LogError("open: " + kv.Key + "=" + kv.Value + ": " + e.Message); }
                 }
-            });
+            };
+            foreach (var o in Engine.objects)
+                if (slash < 0 && o.placeholder && o.activeInHierarchy)
+                    foreach (var c in o.components) if (!c.destroyed && type.IsInstanceOfType(c)) { g = o; init(c); return g; }
+            g = new GameObject(className) { placeholder = true };
+            if (parent != null) g.transform.SetParent(parent.transform, false);
+            Engine.Add(g, type, init);
             return g;
         }
 

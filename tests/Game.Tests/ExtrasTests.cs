@@ -1,0 +1,89 @@
+using UnityEngine;
+
+namespace Game.Tests;
+
+public class ExtrasTests : GameRun
+{
+    static string Progress => PlayerData.uid + "_MainLineChapter1";
+
+    static void Open(string what, params string[] fields)
+    {
+        var f = new Dictionary<string, string>();
+        foreach (var kv in fields) f[kv.Split('=')[0]] = kv.Split('=')[1];
+        Assert.NotNull(PlayerLoop.Open(what, f));
+        Wait(0.1f);
+    }
+
+    static void Trigger(string name, string tag)
+    {
+        Assert.True(PlayerLoop.Trigger(name, tag));
+        Wait(0.1f);
+    }
+
+    // 出题后由动画发出的标签放出三张卡片；返回答案卡和一张错卡
+    static (string right, string wrong) DealCards(CombineWords game)
+    {
+        foreach (var tag in new[] { "StartOption", "AddClickCard1", "AddClickCard2", "AddClickCard3", "StopMove" })
+            Trigger("CombineWordsOption", tag);
+        string answer = game.listWord[game.curIndex].ID, right = null, wrong = null;
+        for (int i = 1; i <= 3; i++)
+        {
+            string card = "AddClickCard" + i;
+            if (PlayerLoop.FindActive(card).GetComponent<ClickCard>().id == answer) right = card; else wrong = card;
+        }
+        return (right, wrong);
+    }
+
+    [Fact]
+    public void CombineWordsThenTestingParent_WrongAndRightAnswers_GoOnToTheNextScenes()
+    {
+        Start();
+        TapWelcome();
+        PlayerPrefs.SetInt(Progress, 9);     // 第一章已玩到组词（场景表第 10 个）
+
+        Open("CombineWords");
+        Open("CombineWords/CombineWordsOption");
+        Open("UICombineWords", "questionWords=6", "questionMarks=3", "questionAnim=3");
+        Open("CombineWords/CombineWordsQuestion");
+        Open("CombineWords/CombineWordsResult");
+        var game = PlayerLoop.FindActive("CombineWords").GetComponent<CombineWords>();
+        Assert.Equal(6, game.listWord.Count);
+
+        for (int q = 0; q < 6; q++)
+        {
+            if (q == 3) Trigger("CombineWordsQuestion", "Question02");
+            if (q > 0) Trigger("CombineWordsOption", "OptionEnd");
+            var (right, wrong) = DealCards(game);
+            if (q == 0)
+            {
+                Click(wrong);
+                Assert.Equal(0, game.curIndex);
+                Assert.Contains("bones Fail", Look());
+            }
+            Click(right);
+            Assert.Equal(q + 1, game.curIndex);
+        }
+        Assert.Contains("bones Success", Look());
+        Click("nextBtn");
+        Wait(0.5f);
+        Assert.Equal("TestingParentGame", Application.loadedLevelName);
+        Assert.DoesNotContain("UICombineWords(Clone)", Look());
+
+        Open("TestingParent");
+        Open("UITestingParent", "labOptions=3");
+        Trigger("TestingParent", "Start1Today");
+        Click("Start1Today");
+        foreach (var tag in new[] { "ChooseOption1", "ChooseOption2", "ChooseOption3" }) Trigger("TestingParent", tag);
+        string screen = Look();
+        Assert.Contains("label \"王\"", screen);
+        Click("ChooseOption2");     // 选项 王,山,水：山 错
+        Assert.Contains("bones Fail", Look());
+        Click("ChooseOption1");
+        Assert.Contains("bones Success", Look());
+        Click("nextBtn");
+        Wait(0.5f);
+        Assert.Equal("Credit", Application.loadedLevelName);
+        Assert.Equal(0, PlayerPrefs.GetInt(Progress));
+        Assert.Contains("UISence(Clone)", Look());
+    }
+}
