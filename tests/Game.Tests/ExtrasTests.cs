@@ -39,6 +39,7 @@ public class ExtrasTests : GameRun
     {
         Start();
         TapWelcome();
+        PlayerData.curPlayChapterIndex = 1;
         PlayerPrefs.SetInt(Progress, 9);     // 第一章已玩到组词（场景表第 10 个）
 
         Open("CombineWords");
