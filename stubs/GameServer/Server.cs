@@ -1,7 +1,7 @@
 // 游戏服务器的替身 (stand-in for the game's server).
 // 127.0.0.1 上的 HttpListener, 按客户端解析的格式回答它的每个请求(WWWForm POST, 按地址最后一段分派):
 //   账号与玩家数据存于数据目录的 accounts.json; 配置 XML 内嵌于程序集(data/*.xml), 数据目录中的同名文件优先;
-//   付费状态永远是未付费 (type 0, hadPayPK 0, isTest 0), 支付录入一律回答未付费.
+//   付费状态是未付费 (type 0, hadPayPK 0, isTest 0), 支付查询回答未付费; 只有测试自己调用 RecordPayment 才录入一笔支付.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,6 +31,7 @@ namespace GameServer
             public string Bind { get; set; }            // 电视或SDK平台账号
             public bool Invited { get; set; }           // 填过别人的邀请码
             public int Invites { get; set; }            // 自己的邀请码被填的次数
+            public int PayID { get; set; }              // 已录入的付费档位 (只由测试的 RecordPayment 设置)
             public Dictionary<string, string> Data { get; set; } = new Dictionary<string, string>();
         }
 
@@ -146,7 +147,7 @@ namespace GameServer
                 case "proxy-updateData.php": return Update(f, ProgressFields);
                 case "proxy-updatePK.php": return Update(f, PKFields);
                 case "proxy-fillYaoQingMa.php": return FillInvite(f);
-                case "proxy-androidPayState.php":
+                case "proxy-androidPayState.php": return PayState(f);
                 case "proxy-iosPaySuccess.php": return Status(101);    // 未付费: 不录入任何支付
                 case "readMD5.php": return Md5List();
                 case "readXML.php": name = "AssetBundleConfig.xml"; break;
@@ -232,6 +233,28 @@ namespace GameServer
             }
         }
 
+        /// 测试自己的调用: 为账号录入一笔支付 (付费档位, 如 1 惊喜价, 2 全部)
+        public void RecordPayment(string userid, int payID)
+        {
+            lock (gate)
+            {
+                store.Accounts[userid].PayID = payID;
+                Save();
+            }
+        }
+
+        /// 安卓支付后查询: 已录入则 100 与商品号, 否则 101 未付费
+        string PayState(Dictionary<string, string> f)
+        {
+            lock (gate)
+            {
+                Account a;
+                int s = Auth(f, true, out a);
+                if (s != 0) return Status(s);
+                return a.PayID == 0 ? Status(101) : Reply(100, "paymentID", "pay_" + a.PayID + "_rmb", "hadPayPK", "0");
+            }
+        }
+
         /// 0 通过; 103 账号格式错, 101 账号不存在, 102 密码错
         int Auth(Dictionary<string, string> f, bool allowKey, out Account a)
         {
@@ -259,7 +282,7 @@ namespace GameServer
             Dictionary<string, object> d = new Dictionary<string, object>
             {
                 ["Status"] = 100, ["userid"] = id, ["key"] = a.Key,
-                ["type"] = 0, ["hadPayPK"] = 0, ["isTest"] = 0, ["gzWechat"] = 0,
+                ["type"] = a.PayID, ["hadPayPK"] = 0, ["isTest"] = 0, ["gzWechat"] = 0,
                 ["currentTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                 ["yaoQingMaCode"] = id, ["yaoQingMa"] = a.Invites, ["beiYaoQing"] = a.Invited ? 1 : 0,
                 ["latestCompleteChapter"] = 0,

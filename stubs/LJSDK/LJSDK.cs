@@ -1,7 +1,8 @@
 // Stand-in for LJSDK, the Android channel SDK bridge (sign-in, charge, pay) that AndroidSDKDemo and
 // NewVersionBuilderStep call, written for this project from those callers. There is no channel here:
 // the channel label is empty, Login reports no user (the login-failed callback), and charge/pay always
-// answer failed/unpaid through their failed callbacks. Nothing is ever granted.
+// answer failed/unpaid through their failed callbacks. Nothing is granted unless a test's own call sets
+// AnswerPaidOnce, which makes the next pay answer through the paid callback.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -19,6 +20,8 @@ public class LJSDK
     public OnUserPayDelegate OnUserPaySuccessfullEvent;
     public OnUserPayDelegate OnUserPayFailedEvent;
     public OnUserLogOutDelegate OnUserLogOutEvent;
+
+    public bool AnswerPaidOnce;     // only a test's own call sets it
 
     private static readonly LJSDK instance = new LJSDK();
 
@@ -53,8 +56,11 @@ public class LJSDK
 
     public void pay(int unitPrice, string unitName, int count, string callBackInfo, string callBackUrl)
     {
-        Debug.Log("LJSDK.pay " + unitPrice + " " + unitName + " x" + count + " (" + callBackInfo + "): not paid");
-        if (OnUserPayFailedEvent != null) OnUserPayFailedEvent("not paid");
+        bool paid = AnswerPaidOnce;
+        AnswerPaidOnce = false;
+        Debug.Log("LJSDK.pay " + unitPrice + " " + unitName + " x" + count + " (" + callBackInfo + "): " + (paid ? "paid" : "not paid"));
+        if (paid && OnUserPaySuccessfullEvent != null) OnUserPaySuccessfullEvent("paid");
+        else if (!paid && OnUserPayFailedEvent != null) OnUserPayFailedEvent("not paid");
     }
 
     public void exit()

@@ -116,6 +116,5 @@ public enum _eUiMsg
     SelectCard = setPlayerData,
     ExchangeInviteCode = SubmitInviteCode,
     HeroNumState = CloseSelectHero,
-    // 无处理者
-    HideSharePanel = 51
+    HideSharePanel = FollowWeChat
 }

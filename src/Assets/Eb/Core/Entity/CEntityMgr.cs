@@ -21,7 +21,9 @@ public class CEntityMgr
 	}
 
 	// 同一次 init 中请求的实体成批创建：先全部构造并 Create()，再依次 init()，
-	// 这样兄弟实体在 init 中能互相找到；创建期间发出的消息在这批 init 全部结束后再投递
+	// 这样兄弟实体在 init 中能互相找到；创建期间发出的消息在这批 init 全部结束后再投递。
+	// 每种类型只有一个存活实体（都用 findFirstEntity 查找）：挂在 EtApp 下或无父的实体
+	// 不随玩家注销，再次登陆时不重复创建
 	public void askCreateEntity(_eEtType type)
 	{
 		mCreateQueue.Add((short)type);
@@ -35,6 +37,8 @@ public class CEntityMgr
 				List<CEntity> batch = new List<CEntity>();
 				foreach (short t in mCreateQueue.ToArray())
 				{
+					if (findFirstEntity(t) != null)
+						continue;
 					CEntityFactory factory;
 					if (!mFactories.TryGetValue(t, out factory))
 					{

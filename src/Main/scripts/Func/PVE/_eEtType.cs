@@ -25,9 +25,9 @@ public enum _eEtType : short
     EtLostCity,
     EtGuide,
 
-    // 调用方引用的其它类型：EtRoot 即根实体 EtNode；其余没有实体，查找得 null
+    // 调用方引用的其它类型：EtRoot 即根实体 EtNode；EtHall 即大厅 EtLobby（迷失之城登陆时重置，随大厅释放）；其余没有实体，查找得 null
     EtRoot = EtNode,
     EtHome = 100,
-    EtHall = 101,
+    EtHall = EtLobby,
     EtSession = 102,
 }
