@@ -14,13 +14,16 @@ public class ChapterTests : GameRun
 
     static void Trigger(string name, string tag) => Assert.True(PlayerLoop.Trigger(name, tag), "nothing took " + tag + " at " + name);
 
-    // 地图上点今天的章节（消息 5，列表元素），任务面板选"故事"，下载资源后进入场景
-    void EnterChapter1()
+    // 大厅里点回合（消息 4）、小地图上点章节（消息 5，带地图给它的状态），任务面板选"故事"，下载资源后进入场景
+    static void EnterChapter(int round, int chapter)
     {
-        Post(5, 1, (int)MainLineSmallMapItemStatus.Active);
+        Post(4, round);
+        Post(5, chapter, (int)MainLineSmallMap.Instance.GetMainLineSmallInfo(round).Find(i => i.chapterId == chapter).status);
         Click("storyLineButton");
         Wait(3f);
     }
+
+    static void EnterChapter1() => EnterChapter(1, 1);
 
     void StartInChapter1()
     {
@@ -182,5 +185,49 @@ public class ChapterTests : GameRun
         Assert.Equal(MainLineSmallMapItemStatus.Close, map[1].status);
         Post(5, 2, (int)map[1].status);
         Assert.Contains("今天已经不能再玩了", Look());
+    }
+
+    // 第二十章（已付费、已通到第十九章的账号；服务器已开放到第二十章）：两人对话，对话后点字
+    [Fact]
+    public void PaidChapter20_TwoPersonSpeechThenSpeakFinishedClickWord()
+    {
+        string server = Path.Combine(Data, "server");
+        Directory.CreateDirectory(server);
+        using var shipped = new StreamReader(typeof(GameServer.Server).Assembly.GetManifestResourceStream("AssetBundleConfig.xml")!);
+        File.WriteAllText(Path.Combine(server, "AssetBundleConfig.xml"), shipped.ReadToEnd().Replace("ThePayOpenChapter=\"7\"", "ThePayOpenChapter=\"20\""));
+        Start();
+        TapWelcome();
+        string file = Path.Combine(server, "accounts.json");
+        var accounts = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(file))!;
+        var data = accounts["Accounts"]![PlayerData.uid]!["Data"]!;
+        data["latestCompleteChapter"] = "19";
+        data["type"] = "2";   // 本测试自己买了课程
+        File.WriteAllText(file, accounts.ToJsonString());
+        Start();
+        TapWelcome();
+
+        EnterChapter(3, 20);
+        Assert.Contains("scene \"Chapter20_1_1\"", Look());
+        Assert.NotNull(PlayerLoop.Open("ChapterMgr", new Dictionary<string, string> { ["CurChapterID"] = "20", ["boneAnimations"] = "1" }));
+        Wait(0.1f);
+
+        Trigger("boneAnimations0", "Talk06");
+        Wait(0.1f);
+        string screen = Look();
+        Assert.Contains("UITwoPersonSpeak(Clone) [UITwoPersonSpeak]", screen);
+        Assert.Contains("label \"我们再等一等吧。\"", screen);
+        Assert.Contains("bones #0 paused", screen);
+        Click("mask");
+        screen = Look();
+        Assert.DoesNotContain("UITwoPersonSpeak(Clone)", screen);
+        Assert.Contains("bones #0 playing", screen);
+
+        Trigger("boneAnimations0", "duoZi");
+        Wait(0.1f);
+        Click("mask");
+        Assert.Contains("ChapterMgr [ChapterMgr, BoxCollider2D]", Look());
+        Click("ChapterMgr");
+        Wait(2f);
+        Assert.Contains("label \"朵\"", Look());
     }
 }
