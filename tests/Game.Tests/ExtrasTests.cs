@@ -87,4 +87,44 @@ public class ExtrasTests : GameRun
         Assert.Equal(0, PlayerPrefs.GetInt(Progress));
         Assert.Contains("UISence(Clone)", Look());
     }
+
+    // 第一章今天已读完一次：下次登录时每日锁按"每天几章"决定第二章开不开
+    void RestartAfterChapter1Today()
+    {
+        PlayerPrefs.SetInt(PlayerData.uid + "_latestCompleteChapter", 1);
+        PlayerPrefs.SetString(PlayerData.uid + "Time", PlayerData.uploadDataServerDate);
+        PlayerPrefs.SetInt(PlayerData.uid + "_TodayReadTimes", 1);
+        Start();
+        TapWelcome();
+    }
+
+    [Fact]
+    public void Settings_ChaptersADayFeedTheDailyLock_MusicOffSilencesBackground()
+    {
+        Start();
+        TapWelcome();
+        Assert.Contains("sound sound89", Look());
+
+        Open("UISetting");      // 家长中心的设置面板
+        Assert.NotNull(PlayerLoop.FindActive("day1Button/Arrow"));    // 默认每天一章，音乐开
+        Assert.NotNull(PlayerLoop.FindActive("openMusic/Arrow"));
+        Click("day2Button");
+        Click("closeMusic");
+        Assert.Null(PlayerLoop.FindActive("day1Button/Arrow"));
+        Assert.NotNull(PlayerLoop.FindActive("day2Button/Arrow"));
+        Assert.Equal(2, LocalDataMgr.Instance.ReadChapterCountEveryDay);
+        Assert.Equal(0, PlayerPrefs.GetInt("playBackMusic"));
+        Assert.DoesNotContain("sound sound89", Look());
+
+        RestartAfterChapter1Today();
+        Assert.Equal(MainLineSmallMapItemStatus.Active, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[1].status);
+        Assert.DoesNotContain("sound sound89", Look());
+
+        Open("UISetting");
+        Click("day1Button");
+        Click("openMusic");
+        RestartAfterChapter1Today();
+        Assert.Equal(MainLineSmallMapItemStatus.Close, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[1].status);
+        Assert.Contains("sound sound89", Look());
+    }
 }

@@ -97,6 +97,8 @@ public class CSoundMgr
 
     public void update()
     {
+        if (PlayerPrefs.GetInt("playBackMusic", 1) == 0)    // 家长设置里关掉了背景音乐 (UISetting)
+            mLayers[_eSoundLayer.Background].destroy();
         foreach (ISoundLayer layer in mLayers.Values)
             layer.update();
     }
