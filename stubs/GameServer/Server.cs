@@ -1,6 +1,7 @@
 // 游戏服务器的替身 (stand-in for the game's server).
 // 127.0.0.1 上的 HttpListener, 按客户端解析的格式回答它的每个请求(WWWForm POST, 按地址最后一段分派):
-//   账号与玩家数据存于数据目录的 accounts.json; 配置 XML 内嵌于程序集(data/*.xml), 数据目录中的同名文件优先;
+//   账号与玩家数据存于数据目录的 accounts.json; 配置 XML 与活动网页内嵌于程序集(data/*.xml, *.html), 数据目录中的同名文件优先,
+//   配置中的 {server} 换成本服务器的地址;
 //   付费状态是未付费 (type 0, hadPayPK 0, isTest 0), 支付查询回答未付费; 只有测试自己调用 RecordPayment 才录入一笔支付.
 using System;
 using System.Collections.Generic;
@@ -152,7 +153,8 @@ namespace GameServer
                 case "readMD5.php": return Md5List();
                 case "readXML.php": name = "AssetBundleConfig.xml"; break;
             }
-            return ReadData(Path.GetFileNameWithoutExtension(name) + ".xml");
+            if (name.EndsWith(".html")) return ReadData(name);           // 活动网页 (UIActivity)
+            return ReadData(Path.GetFileNameWithoutExtension(name) + ".xml")?.Replace("{server}", Url);
         }
 
         #region 账号

@@ -1,9 +1,12 @@
 // Stand-in for the UniWebView plug-in's web view component, written for this project from its one caller,
-// WebViewHelper: `url`, Load/Show/Hide and the events it hooks. There is no browser in this player:
-// Load and Show keep the URL and log it; no page loads, so no event is raised.
+// WebViewHelper: `url`, Load/Show/Hide and the events it hooks. There is no browser in this player: Load fetches
+// the page over HTTP and raises OnLoadComplete; Show asks InsetsForScreenOreitation for its margins; the back key
+// (Escape) asks OnWebViewShouldClose and, on true, closes the view. Nothing is drawn; `look` shows the page title.
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
+[NotInPrefab]   // WebViewHelper adds it when the prefab has none
 public class UniWebView : MonoBehaviour
 {
     public delegate void LoadCompleteDelegate(UniWebView webView, bool success, string errorMessage);
@@ -12,7 +15,7 @@ public class UniWebView : MonoBehaviour
     public delegate void ReceivedMessageDelegate(UniWebView webView, UniWebViewMessage message);
     public delegate void EvalJavaScriptFinishedDelegate(UniWebView webView, string result);
 
-#pragma warning disable 0067 // no page ever loads, so the events are only hooked and unhooked
+#pragma warning disable 0067 // the page sends no uniwebview:// message and runs no script
     public event LoadCompleteDelegate OnLoadComplete;
     public event WebViewShouldCloseDelegate OnWebViewShouldClose;
     public event InsetsForScreenOreitationDelegate InsetsForScreenOreitation;
@@ -21,20 +24,49 @@ public class UniWebView : MonoBehaviour
 #pragma warning restore 0067
 
     public string url { get; set; }
+    WWW www;
+    string title;
+    bool shown;
 
     public void Load()
     {
-        Debug.Log("UniWebView.Load " + url + " (no web view in this player)");
+        title = null;
+        www = new WWW(url);
     }
 
     public void Show()
     {
-        Debug.Log("UniWebView.Show " + url);
+        shown = true;
+        if (InsetsForScreenOreitation != null)
+            InsetsForScreenOreitation(this, Screen.width >= Screen.height ? UniWebViewOrientation.LandScape : UniWebViewOrientation.Portrait);
     }
 
     public void Hide()
     {
-        Debug.Log("UniWebView.Hide");
+        shown = false;
+    }
+
+    void Update()
+    {
+        if (www != null && www.isDone)
+        {
+            WWW done = www;
+            www = null;
+            if (done.error == null)
+                title = Regex.Match(done.text, "<title>(.*?)</title>", RegexOptions.Singleline).Groups[1].Value;
+            if (OnLoadComplete != null)
+                OnLoadComplete(this, done.error == null, done.error);
+        }
+        if (shown && Input.GetKeyDown(KeyCode.Escape) && (OnWebViewShouldClose == null || OnWebViewShouldClose(this)))
+        {
+            Hide();
+            Destroy(this);
+        }
+    }
+
+    protected internal override string HostDescribe()
+    {
+        return "web view " + url + (www != null ? " (loading)" : title == null ? " (not loaded)" : " \"" + title + "\"" + (shown ? "" : " (hidden)"));
     }
 }
 

@@ -357,7 +357,7 @@ namespace UnityEngine
 
         internal static Type Concrete(Type t)
         {
-            if (!typeof(Component).IsAssignableFrom(t)) return null;
+            if (!typeof(Component).IsAssignableFrom(t) || t.IsDefined(typeof(NotInPrefabAttribute), false)) return null;
             if (t == typeof(Renderer)) return typeof(SpriteRenderer);
             if (t == typeof(Collider)) return typeof(BoxCollider);
             if (t == typeof(Collider2D)) return typeof(BoxCollider2D);

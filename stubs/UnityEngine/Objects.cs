@@ -5,6 +5,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    // on a stand-in component that the project adds in code and no prefab holds: a placeholder does not make it
+    [AttributeUsage(AttributeTargets.Class)]
+    internal sealed class NotInPrefabAttribute : Attribute { }
+
     public class Object
     {
         internal bool destroyed, dying;

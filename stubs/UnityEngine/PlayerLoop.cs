@@ -143,14 +143,14 @@ namespace UnityEngine
         }
 
         // VALUE: a number, word or enum name; "a,b,c" for a list or array; for Unity objects the names of
-        // placeholder children carrying that component (a count N for a list: children FIELD0..FIELD{N-1})
+        // placeholder children carrying that component (a count N for a list: children FIELD0..FIELD{N-1}; "N," names one child N)
         static object Parse(string s, System.Type t, GameObject g, string field)
         {
             if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
             {
                 var et = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];
-                var parts = s.Length == 0 ? new string[0] : s.Split(',');
-                if (typeof(Object).IsAssignableFrom(et) && parts.Length == 1 && int.TryParse(parts[0], out int n))
+                var parts = s.Split(',', StringSplitOptions.RemoveEmptyEntries);
+                if (typeof(Object).IsAssignableFrom(et) && !s.Contains(',') && int.TryParse(s, out int n))
                 {
                     parts = new string[n];
                     for (int i = 0; i < n; i++) parts[i] = field + i;

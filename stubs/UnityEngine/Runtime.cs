@@ -143,6 +143,7 @@ namespace UnityEngine
         internal static void Reset() { pressed = KeyCode.None; EndFrame(); }
         static bool Is(KeyCode k) => k != KeyCode.None && current == k;
         public static bool GetMouseButtonUp(int button) => false;
+        public static bool GetKeyDown(KeyCode key) => Is(key);
         public static bool GetButtonUp(string buttonName) => Button(buttonName);
         static bool Button(string name)
         {

@@ -309,6 +309,7 @@ public class UILobby : UIKeyBoardBase
 		else if (go == reXueMonkeyButton)
 		{
 			Debug.Log ("---热血猴---");
+			UIMgr.Single().postMsg(_MSG_DEFINE_.MSG_OP_ENTER_STORY, null);//绘本馆
 		}
     }
 

@@ -62,6 +62,7 @@ public class GameDataManager
     private void LoadStorysConfig()
     {
         //這裡的配置檔案暫時沒用 最新解決方案是使用json
+        ClientRoot.get().StartCoroutine(BooksManager.LoadOrDownloadConfig());
     }
     /// <summary>
     /// 字卡配置

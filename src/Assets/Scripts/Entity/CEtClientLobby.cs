@@ -33,6 +33,8 @@ public class CEtClientLobby : CEntity
         mEntityMgr.askCreateEntity(_eEtType.EtMainLine);
         mEntityMgr.askCreateEntity(_eEtType.EtInviteFriends);
         mEntityMgr.askCreateEntity(_eEtType.EtLostCity);//迷失之城
+        mEntityMgr.askCreateEntity(_eEtType.EtStory);//绘本
+        mEntityMgr.askCreateEntity(_eEtType.EtDrawBoard);//画板
 
         UIMgr.Single().DestroyUI<UILogin>();
         MainLineSmallMap.Instance.InitMainLineSmallMapItemStatus(MainLineSmallMapItemStatus.Locked);

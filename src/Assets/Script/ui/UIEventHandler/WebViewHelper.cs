@@ -54,6 +54,7 @@ public class WebViewHelper : MonoBehaviour {
 
     public void Close()
     {       
+        if (web_view == null) return;//返回键已关闭网页
         web_view.Hide();
         GameObject.Destroy(web_view);
 
