@@ -174,6 +174,7 @@ public class ParentTests : GameRun
         TapWelcome();
         Assert.StartsWith("Active,Close,Close,Locked", Chapters());
         Post(5, 4, (int)MainLineSmallMapItemStatus.Locked);          // 小地图上锁的第 4 章
+        Assert.Contains("UIFollowWeChat(Clone)", Look());
         Click("weChatButton");
         Wait(1f);
         Assert.True(PlayerData.IsFollowWeChat);
