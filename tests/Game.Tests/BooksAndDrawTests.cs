@@ -43,6 +43,7 @@ public class BooksAndDrawTests : GameRun
         Assert.Contains("Story1_Page0(Clone) [UIStorysPage, AudioSource]", Look());
         Click("NextBtn");
         Assert.Contains("Story1_Page1(Clone) [UIStorysPage, AudioSource]", Look());
+        Click("RepeatBtn");                                     // 重读本页（页的声音是预制体里的 AudioSource）
         Assert.Contains("label \"1 / 3\"", Look());
         Click("PreBtn");
         Assert.Contains("Story1_Page0(Clone)", Look());
