@@ -127,9 +127,17 @@ namespace UnityEngine
                 if (fields == null) return;
                 foreach (var kv in fields)
                 {
-                    var f = type.GetField(kv.Key, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase);
+                    // "a.b=V": field b of the object that field a refers to (the scene holds its values too)
+                    object o = c;
+                    System.Reflection.FieldInfo f = null;
+                    foreach (var part in kv.Key.Split('.'))
+                    {
+                        if (f != null) o = f.GetValue(o);
+                        f = o?.GetType().GetField(part, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase);
+                        if (f == null) break;
+                    }
                     if (f == null) { Debug.LogError("open: " + className + " has no field " + kv.Key); continue; }
-                    try { f.SetValue(c, Parse(kv.Value, f.FieldType, g, f.Name)); }
+                    try { f.SetValue(o, Parse(kv.Value, f.FieldType, ((Component)o).gameObject, f.Name)); }
                     catch (Exception e) { Debug.LogError("open: " + kv.Key + "=" + kv.Value + ": " + e.Message); }
                 }
             };

@@ -29,6 +29,7 @@ public class GameWordConfig
 
     public void loadData(List<GameWordConfigData> p_list)
     {
+        wordItemDic.Clear();
         foreach (GameWordConfigData data in p_list)
         {
             GameWordConfigItem item = new GameWordConfigItem(data);
