@@ -1,5 +1,5 @@
 // Stand-in for NGUI 3.x UISprite, UIAtlas and UISpriteData, written for this project from its callers.
-// A sprite keeps its atlas and sprite name; the host's scene text shows it as: sprite NAME.
+// A sprite keeps its atlas and sprite name; the host's scene text shows it as: sprite NAME (and fill F below 1).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -28,7 +28,9 @@ public class UISprite : UIBasicSprite
 
     protected internal override string HostDescribe()
     {
-        return string.IsNullOrEmpty(mSpriteName) ? null : "sprite " + mSpriteName;
+        string fill = fillAmount < 1f ? "fill " + fillAmount.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : null;
+        if (string.IsNullOrEmpty(mSpriteName)) return fill;
+        return fill == null ? "sprite " + mSpriteName : "sprite " + mSpriteName + "; " + fill;
     }
 }
 

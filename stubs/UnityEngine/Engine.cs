@@ -80,6 +80,7 @@ namespace UnityEngine
                 catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); return null; }
                 c.go = go;
                 go.components.Add(c);
+                go.removed.Remove(type);
                 if (c is MonoBehaviour mb && !go.asset) behaviours.Add(mb);
                 if (go.placeholder) Fill(c);
                 init?.Invoke(c);
@@ -144,6 +145,7 @@ namespace UnityEngine
                 if (c.onEnabled) { c.onEnabled = false; Message(c, "OnDisable"); }
                 if (c.awake) Message(c, "OnDestroy");
                 c.go?.components.Remove(c);
+                c.go?.removed.Add(c.GetType());
                 Forget(c);
             }
             else obj.destroyed = true;

@@ -48,6 +48,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal readonly Transform tr;
         internal bool active = true, asset, placeholder, keep;
+        internal readonly HashSet<Type> removed = new HashSet<Type>();     // destroyed on a placeholder: the prefab no longer holds it
         public string tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }
@@ -77,7 +78,7 @@ namespace UnityEngine
             foreach (var c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
             if (!placeholder || destroyed) return null;
             var t = Engine.Concrete(type);
-            return t == null ? null : AddComponent(t);
+            return t == null || removed.Contains(t) ? null : AddComponent(t);
         }
         public T[] GetComponents<T>()
         {

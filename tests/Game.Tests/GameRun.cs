@@ -11,6 +11,10 @@ public abstract class GameRun : IDisposable
     protected void Start(string platform = "Android_Test")
     {
         Server?.Dispose();
+        // 每次启动如同新的进程: 游戏的静态数据回到初值
+        PlayerData.Reset();
+        PlayerData.hadPayPK = false;
+        BagData.release();
         Server = Program.Boot(Data, platform);
         Wait(1f);
     }

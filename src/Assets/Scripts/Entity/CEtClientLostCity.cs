@@ -205,6 +205,7 @@ public class CEtClientLostCity : CEntity
                         if (mCurLevel > mTotalPlayLevel)
                         {
                             mTotalPlayLevel = mCurLevel;
+                            PlayerData.SetTodayPlayPK();
                         }
                         if (rsl == _eFightResult.HeroWin)
                         {

@@ -19,14 +19,14 @@ public class UiHelper
     {
     }
 
-    // 从 1..max 中取 count 个不重复的数（同一 seed 结果相同）
+    // 从 0..max-1 中取 count 个不重复的数（同一 seed 结果相同），小怪配置 ID 从0起
     public static ArrayList GenerateRandom(int max, int count, int seed)
     {
         ArrayList list = new ArrayList();
         System.Random random = new System.Random(seed);
         while (list.Count < count && list.Count < max)
         {
-            int num = random.Next(1, max + 1);
+            int num = random.Next(0, max);
             if (!list.Contains(num))
                 list.Add(num);
         }
