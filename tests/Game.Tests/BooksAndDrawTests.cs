@@ -67,6 +67,29 @@ public class BooksAndDrawTests : GameRun
         Assert.DoesNotContain("UIStorys(Clone)", Look());
     }
 
+    // 全部档位（curPayID 2、10、≥24）打开所有绘本；只买了章节（12：前两章）的账号仍按学完的章节
+    [Fact]
+    public void StoryBook_AllBooksTierOpensIt_ChapterPurchaseDoesNot()
+    {
+        BooksManager.dictStoryBooks.Clear();
+        Start();
+        ToLobby();
+        string uid = PlayerData.uid;
+        Server.RecordPayment(uid, 12);                          // 测试自己的调用
+        BooksManager.dictStoryBooks.Clear();                    // 重启：新进程
+        Start();
+        ToLobby();
+        OpenBookOnShelf("1");
+        Assert.DoesNotContain("UIStorys(Clone)", Look());
+
+        Server.RecordPayment(uid, 2);
+        BooksManager.dictStoryBooks.Clear();
+        Start();
+        ToLobby();
+        OpenBookOnShelf("1");
+        Assert.Contains("Story1_Page0(Clone)", Look());
+    }
+
     [Fact]
     public void DrawBoard_ColourAndStrokePaintTheCanvas_ReopeningClearsIt()
     {
