@@ -127,4 +127,42 @@ public class ExtrasTests : GameRun
         Assert.Equal(MainLineSmallMapItemStatus.Close, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[1].status);
         Assert.Contains("sound sound89", Look());
     }
+
+    static void Key(KeyCode key)
+    {
+        PlayerLoop.PressKey(key);
+        Wait(0.1f);
+    }
+
+    static bool Focused(string button) => PlayerLoop.FindActive(button + "/UICornerBorder(Clone)") != null;
+
+    [Fact]
+    public void TV_RemoteKeysMoveTheFocusBorderOverTheLobbyAndPressAButton()
+    {
+        Start("TV_Set_Platform");
+        TapWelcome();                       // 第一次进大厅有游戏介绍；第二次直接是大厅
+        Start("TV_Set_Platform");
+        foreach (var tag in new[] { "MoveEnd", "EnableBoxCollider", "CanClick" }) Trigger("boneAnimation", tag);
+        Wait(0.5f);
+        Assert.True(Focused("CanClick"));
+        Key(KeyCode.Return);                // 遥控器确认键：点欢迎画面的角色
+        Wait(3f);
+        Assert.Contains("UILobby(Clone)", Look());
+        Assert.Equal(1f, Time.timeScale);
+
+        Open("UILobby", "buttons=iconButton,oldMonkeyButton,girlButton");
+        Key(KeyCode.DownArrow);
+        Assert.True(Focused("oldMonkeyButton"));
+        Key(KeyCode.DownArrow);
+        Assert.True(Focused("girlButton"));
+        Assert.False(Focused("oldMonkeyButton"));
+        Key(KeyCode.UpArrow);
+        Assert.True(Focused("oldMonkeyButton"));
+        Key(KeyCode.Return);
+        Wait(1f);
+        string screen = Look();
+        Assert.Contains("UICardWord(Clone)", screen);
+        Assert.DoesNotContain("UICornerBorder(Clone)", screen);
+        Assert.Null(PlayerLoop.FindActive("oldMonkeyButton").GetComponent<UIHuiItem>());   // 普通按钮：猴子不走过去
+    }
 }
