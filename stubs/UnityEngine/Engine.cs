@@ -395,6 +395,8 @@ namespace UnityEngine
             var g = new GameObject(name, asset) { placeholder = true };
             if (parent != null) { g.tr._parent = parent; parent.children.Add(g.tr); }
             var t = ProjectType(name);
+            // a part named like the script its ancestor carries (Shan/.../background/Shan) is not that script again
+            for (var a = parent; a != null && t != null; a = a._parent) if (a.go.components.Exists(t.IsInstanceOfType)) t = null;
             if (t != null) Add(g, t, null);
             return g;
         }

@@ -89,4 +89,58 @@ public class MiniGameTests : GameRun
         Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(1)));
         Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
     }
+
+    // 跳石头：答对猴子高兴、跳到下一块石头后出下一题；答错不高兴，结束标签后选项重新可点
+    [Fact]
+    public void StoneJump_Chapter1_HappyJumpsToNextStone_UnhappyReenablesOptions()
+    {
+        EnterChapter1();
+        Open("chapter1");
+        Assert.Matches("Option1 \\[Animation, ClickHanZi, BoxCollider2D\\]\\n\\s+TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[山石日月土水]\"", Look());
+        int before = PlayerPrefs.GetInt(Progress(1));
+        var sawFail = new bool[1];
+        for (int q = 0; q < 6; q++)
+        {
+            AnswerOne("Cur_Anim", "Happy", "UnHappy", "HappyDone", "UnHappyDone", sawFail, i => Click("chapter1/selectHanZiMgr/Option" + (i + 1)));
+            Assert.Contains("Cur_Anim [BoneAnimation]  bones " + (q < 5 ? "JumpWK" : "Jump"), Look());
+            foreach (var tag in new[] { "StartJump", "EndMove", "EndJump" })
+                Assert.True(PlayerLoop.Trigger("Cur_Anim", tag));
+            Wait(0.5f);
+        }
+        Assert.True(PlayerLoop.Trigger("Cur_Anim", "GameOver"));   // 最后一跳（Jump）的结束标签
+        Wait(0.5f);
+        Assert.True(sawFail[0]);
+        Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(1)));
+        Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+    }
+
+    // 第 1 章第一个场景：山、石、日、月四处各有旁白、手指，点一下收卡动画出卡，再点卡收进来（+1），故事继续；最后换下一个场景
+    [Fact]
+    public void Shan_FourWordsEachShownAndCollected_ThenNextScene()
+    {
+        EnterChapter1();
+        Open("Shan");
+        Assert.True(PlayerLoop.Trigger("ChapterTitleAnim", "MoveEnd"));
+        Wait(0.1f);
+        foreach (var word in new[] { "Shan", "Shi", "Ri", "Yue" })
+        {
+            Assert.True(PlayerLoop.Trigger("ShanAnim", "Start" + word));
+            Wait(1f);   // 旁白放完，手指指到字上
+            string screen = Look();
+            Assert.Matches("\\n      Finger\\n", screen);
+            Click("Shan");
+            Assert.Contains("CollectionAnimation(Clone) [BoneAnimation]  bones WuKong xin1 playing", Look());
+            Assert.True(PlayerLoop.Trigger("CollectionAnimation(Clone)", "ShowDone"));
+            Click("Shan");
+            Assert.Contains("WordAddOne(Clone) [UIPersonAdd1", Look());
+            Assert.True(PlayerLoop.Trigger("CollectionAnimation(Clone)", "CollectDone"));
+            Wait(8f);   // 字的读音与旁白放完，故事继续
+            Assert.DoesNotContain("ShanAnim [BoneAnimation]  bones #0 paused", Look());
+        }
+        int before = PlayerPrefs.GetInt(Progress(1));
+        Assert.True(PlayerLoop.Trigger("ShanAnim", "StartComeOut"));
+        Wait(1f);
+        Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(1)));
+        Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+    }
 }
