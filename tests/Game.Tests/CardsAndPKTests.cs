@@ -164,11 +164,14 @@ public class CardsAndPKTests : GameRun
     public void NewPlayerGuide_StepsOnLobbyPKMapAndResult_GuideBattleGivesNoExpThenEnds()
     {
         Start();
-        ToLobby();          // 第一次进大厅是游戏介绍
-        Start();
         ToLobby();
-        string uid = PlayerPrefs.GetString("AccountUserName");
         var guide = (CEtClientGuide)CClientApp.get().EntityMgr.findFirstEntity(_eEtType.EtGuide);
+        Assert.Equal(3, guide.mGuideQueue.Count);
+        Click("rightButton");   // 介绍页之后选角色卡，然后大厅的引导
+        Wait(1f);
+        Click("WuKong");
+        Wait(0.5f);
+        string uid = PlayerPrefs.GetString("AccountUserName");
         Assert.Equal(2, guide.mGuideQueue.Count);                  // a: 大厅
 
         Click("LostCityButton");
