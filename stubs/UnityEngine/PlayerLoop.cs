@@ -167,7 +167,7 @@ namespace UnityEngine
                 for (int i = 0; i < parts.Length; i++) arr.SetValue(Parse(parts[i].Trim(), et, g, field), i);
                 return t.IsArray ? arr : Activator.CreateInstance(t, arr);
             }
-            if (t == typeof(GameObject)) return g.tr.Child(s, true).go;
+            if (t == typeof(GameObject) || t == typeof(Object)) return g.tr.Child(s, true).go;   // an Object field of a scene script: a prefab
             if (typeof(Component).IsAssignableFrom(t)) return g.tr.Child(s, true).go.GetComponent(t);
             if (typeof(Object).IsAssignableFrom(t)) return Assets.Make(t, s);
             return t.IsEnum ? Enum.Parse(t, s, true) : Engine.Convert(s, t);

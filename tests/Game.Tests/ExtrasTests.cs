@@ -165,4 +165,36 @@ public class ExtrasTests : GameRun
         Assert.DoesNotContain("UICornerBorder(Clone)", screen);
         Assert.Null(PlayerLoop.FindActive("oldMonkeyButton").GetComponent<UIHuiItem>());   // 普通按钮：猴子不走过去
     }
+
+    [Fact]
+    public void Exit_PausesTheGame_NoResumesAndCloses()
+    {
+        Start();
+        TapWelcome();
+        Open("CombineWords");
+        Open("CombineWords/CombineWordsOption");
+        Click("backBtn");                   // 组词界面的返回键
+        Wait(2f);
+        Assert.Contains("UIExit(Clone)", Look());
+        Assert.Equal(0f, Time.timeScale);    // 1.5 秒后游戏暂停
+        Click("Button_No");
+        Wait(1f);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.DoesNotContain("UIExit(Clone)", Look());
+        Assert.Contains("UICombineWords(Clone)", Look());
+    }
+
+    [Fact]
+    public void BalloonCelebration_BalloonsRiseAndAreReplaced()
+    {
+        Start();
+        TapWelcome();
+        Open("BalloonEffectMgr", "startX=-5", "endX=5", "startY=-5", "endY=0", "scale_Min=5", "scale_Max=10", "MaxBallon=3", "listObj=balloon");
+        var first = PlayerLoop.FindActive("BalloonEffectMgr").GetComponentsInChildren<BalloonEffect>();
+        Assert.Equal(3, first.Length);
+        Wait(12f);
+        var later = PlayerLoop.FindActive("BalloonEffectMgr").GetComponentsInChildren<BalloonEffect>();
+        Assert.Equal(3, later.Length);
+        Assert.All(first, b => Assert.True(b == null));      // 飞出屏幕的气球被移除，新的补上
+    }
 }
