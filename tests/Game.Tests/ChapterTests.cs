@@ -185,6 +185,19 @@ public class ChapterTests : GameRun
         Assert.Equal(MainLineSmallMapItemStatus.Close, map[1].status);
         Post(5, 2, (int)map[1].status);
         Assert.Contains("今天已经不能再玩了", Look());
+        Click("confimBtn");
+
+        // 复习已通关的第一章：片尾不抽卡，直接出结果，不再加卡
+        string roleCards = PlayerPrefs.GetString(PlayerData.uid + "_roleCard");
+        EnterChapter1();
+        for (int i = 0; i < 11; i++) EndScene();
+        Assert.NotNull(PlayerLoop.Open("Credit", null));
+        Wait(0.5f);
+        string screen = Look();
+        Assert.Contains("UIToday(Clone) [UIResult]", screen);
+        Assert.Contains("roleCard (inactive)", screen);   // 没有抽卡
+        Assert.Equal(6, BagData.dictZiCard.Count);
+        Assert.Equal(roleCards, PlayerPrefs.GetString(PlayerData.uid + "_roleCard"));
     }
 
     // 第二十章（已付费、已通到第十九章的账号；服务器已开放到第二十章）：两人对话，对话后点字
