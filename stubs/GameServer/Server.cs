@@ -59,20 +59,22 @@ namespace GameServer
         /// <summary>"http://127.0.0.1:PORT/"</summary>
         public string Url { get; private set; }
 
-        /// <summary>port 0: 第一次取空闲端口, 重新启动时沿用上次的端口(客户端设置不变)</summary>
+        /// <summary>port 0: 这个数据目录上次用的端口(被占用时取空闲端口), 重新启动时沿用上次的端口(客户端设置不变)</summary>
         public void Start(int port = 0)
         {
             Stop();
+            string saved = Path.Combine(dataFolder, "port");   // 客户端缓存的系统配置里有本服务器的地址: 同一数据目录沿用上次的端口
             bool free = port == 0 && this.port == 0;
-            if (port == 0) port = free ? FreePort() : this.port;
+            if (port == 0) port = !free ? this.port : File.Exists(saved) && int.TryParse(File.ReadAllText(saved), out int last) ? last : FreePort();
             for (int tries = 0; ; tries++)
             {
                 listener = new HttpListener();
                 listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
                 try { listener.Start(); break; }
-                catch (HttpListenerException) when (free && tries < 5) { listener.Close(); port = FreePort(); }  // 空闲端口刚被别人占用
+                catch (HttpListenerException) when (free && tries < 5) { listener.Close(); port = FreePort(); }  // 端口被别人占用
             }
             this.port = port;
+            File.WriteAllText(saved, port.ToString());
             Url = "http://127.0.0.1:" + port + "/";
             _ = Loop(listener);
         }

@@ -132,7 +132,7 @@ public class BooksAndDrawTests : GameRun
     }
 
     [Fact]
-    public void ActivityPage_OpensOnLoginWhenAuto_LoadsFromServer_BackKeyAndCloseButtonClose()
+    public void ActivityPage_OpensOnLoginWhenAuto_LoadsFromServer_BackKeyAndCloseButtonClose_AgainAfterRestart()
     {
         SysConfig("activity.html");
         Start();
@@ -151,6 +151,11 @@ public class BooksAndDrawTests : GameRun
         if (PlayerLoop.FindActive("UIGameIntroduce(Clone)") != null) Click("closeButton");
         Wait(1f);
         Click("paintButton");
+        Wait(0.5f);
+        Assert.Contains(page, Look());
+
+        Start();                                                // 重启：系统配置来自缓存，网页地址仍是本服务器
+        TapWelcome();
         Wait(0.5f);
         Assert.Contains(page, Look());
     }
