@@ -60,31 +60,32 @@ public class CardsAndPKTests : GameRun
         Post(36, level, (int)MainLineSmallMap.Instance.GetPKLevelInfo(1)[level - 1].status);
     }
 
-    // 一题: post 37 代替标题特效(mTitleEffect)之后出题; 点对或错的选项; 答对时 post 40 代替英雄(mHeros)的攻击动画
+    // 对战界面一打开（场地动画 1 秒结束之前），给 UIMatch 预制体的标题特效两侧和第二波的两个妖魔
+    static void GiveBattleItsLists() =>
+        PlayerLoop.Open("UILostCity", new Dictionary<string, string> { ["mTitleEffect"] = "2", ["mSecondEnemies"] = "2" });
+
+    // 等下一题出现，点对或错的选项；答对时 post 40 代替英雄(mHeros)的攻击动画
     static void Answer(bool right)
     {
-        Post(37);
-        var field = typeof(UIOptionItem).GetField("mCorrect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
-        foreach (Transform t in PlayerLoop.FindActive("UIMatch(Clone)/mGrid").transform)
+        var correct = typeof(UIOptionItem).GetField("mCorrect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+        for (int i = 0; i < 40; i++, Wait(0.25f))
         {
-            var option = t.GetComponent<UIOptionItem>();
-            if ((option.mContent == (string)field.GetValue(option)) != right) continue;
+            var options = PlayerLoop.FindActive("UIMatch(Clone)/mGrid").GetComponentsInChildren<UIOptionItem>();
+            if (options.Length == 0 || options.Any(o => o.gameObject.GetComponents<BoxCollider>().Length > 0)) continue;   // 点过的题
+            var option = options.First(o => (o.mContent == (string)correct.GetValue(o)) == right);
             Host(() => UIEventListener.Get(option.mLabel).onClick(option.mLabel));
             if (right) Post(40);
             return;
         }
-        Assert.Fail("no option to pick");
+        Assert.Fail("no question came");
     }
 
     // 第二、三波各一题答对（每波的血量一击即倒），打完等结算
     static void WinRemainingWaves()
     {
-        for (int wave = 2; wave <= 3; wave++)
-        {
-            Wait(3f);
-            Answer(true);
-        }
-        Wait(3f);
+        Answer(true);
+        Answer(true);
+        Wait(4f);
     }
 
     [Fact]
@@ -132,13 +133,12 @@ public class CardsAndPKTests : GameRun
         Assert.Contains("UIPKMap(Clone)", Look());
         PlayLevel(1);
         Assert.Contains("UIMatch(Clone)", Look());
-        Wait(2f);
+        GiveBattleItsLists();
 
         Answer(false);
         Wait(2.5f);
         Assert.True(Fill("UIMatch(Clone)/mHeroHP") < 1f);
         Assert.Equal(1f, Fill("UIMatch(Clone)/mEnemyHP"));
-        Wait(1f);
         Answer(true);
         Assert.True(Fill("UIMatch(Clone)/mEnemyHP") < 1f);
         WinRemainingWaves();
@@ -181,7 +181,7 @@ public class CardsAndPKTests : GameRun
 
         PlayLevel(1);      // 引导战: 还没完成主线章节也能打第1关
         Assert.Contains("mCloseBtn (inactive)", Look());
-        Wait(2f);
+        GiveBattleItsLists();
         Answer(true);
         WinRemainingWaves();
         Assert.Empty(guide.mGuideQueue);                            // c: 结算
