@@ -34,13 +34,19 @@ public class ExtrasTests : GameRun
         return (right, wrong);
     }
 
-    [Fact]
-    public void CombineWordsThenTestingParent_WrongAndRightAnswers_GoOnToTheNextScenes()
+    // 第一章已玩到场景表第 N+1 个
+    void StartInChapter1At(int progress)
     {
         Start();
         TapWelcome();
         PlayerData.curPlayChapterIndex = 1;
-        PlayerPrefs.SetInt(Progress, 9);     // 第一章已玩到组词（场景表第 10 个）
+        PlayerPrefs.SetInt(Progress, progress);
+    }
+
+    [Fact]
+    public void CombineWords_WrongAndRightAnswers_ThenNextScene()
+    {
+        StartInChapter1At(9);               // 组词
 
         Open("CombineWords");
         Open("CombineWords/CombineWordsOption");
@@ -69,7 +75,12 @@ public class ExtrasTests : GameRun
         Wait(0.5f);
         Assert.Equal("TestingParentGame", Application.loadedLevelName);
         Assert.DoesNotContain("UICombineWords(Clone)", Look());
+    }
 
+    [Fact]
+    public void TestingParent_WrongAndRightAnswers_ThenTheChapterEnds()
+    {
+        StartInChapter1At(10);              // 测测家长，章节的最后一个场景
         Open("TestingParent");
         Open("UITestingParent", "labOptions=3");
         Trigger("TestingParent", "Start1Today");
@@ -196,5 +207,21 @@ public class ExtrasTests : GameRun
         var later = PlayerLoop.FindActive("BalloonEffectMgr").GetComponentsInChildren<BalloonEffect>();
         Assert.Equal(3, later.Length);
         Assert.All(first, b => Assert.True(b == null));      // 飞出屏幕的气球被移除，新的补上
+    }
+
+    [Fact]
+    public void HearTheHanzi_WordButtonsPlayTheirSound_SecondTapOnAWrongWordGreysItOut()
+    {
+        Start();
+        TapWelcome();
+        CClientApp.get().GameDataManager.LoadDataDialogData(2);     // 进入第二章时载入它的对白
+        Open("HanZiBianYing", "words=2", "disableSprite=grey", "targetIndex=1");
+        Assert.True(PlayerLoop.Click("words0"));
+        Assert.Contains(GameObject.Find("SoundMgr").GetComponents<AudioSource>(), a => a.clip.name == "c02-34");   // 字音（占位声音 0 秒）
+        Wait(0.1f);
+        Click("words0");                    // 第二次点：山 不是要找的 石
+        Assert.Equal("grey", PlayerLoop.FindActive("words0").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Null(PlayerLoop.FindActive("words0").GetComponent<BoxCollider2D>());     // 不能再点
+        Assert.NotNull(PlayerLoop.FindActive("words1").GetComponent<BoxCollider2D>());
     }
 }
