@@ -107,6 +107,7 @@ public class ChapterTests : GameRun
         Wait(0.5f);
         Assert.Contains("scene \"Chapter1_1_2\"", Look());
         Assert.Equal(1, Progress(1));
+        Assert.Equal(1, PlayerPrefs.GetInt(PlayerData.uid + "_MainLineChapterWordNum1"));   // "继续"时恢复
     }
 
     [Fact]

@@ -35,6 +35,8 @@ public class SceneManager
         if (mLoading)
             return;
         LoadScene(MainLineChapter.Instance.GetMainLineNextSceneName(PlayerData.curPlayChapterIndex));
+        // 与场景进度一起保存已收的字卡数（"继续"时读取）
+        PlayerPrefs.SetInt(PlayerData.uid + "_MainLineChapterWordNum" + PlayerData.curPlayChapterIndex, PlayerData.curChapterWordCardNum);
     }
 
     void LoadScene(string scene_name)
