@@ -62,6 +62,24 @@ public class ChapterTests : GameRun
     }
 
     [Fact]
+    public void EnterChapter_ServerDown_ShowsDownloadErrorThenWelcome()
+    {
+        Start();
+        TapWelcome();
+        Server.Stop();
+        EnterChapter1();
+        string screen = Look();
+        Assert.Contains("UIMessageBox(Clone)", screen);
+        Assert.Contains("下载错误", screen);
+        Assert.DoesNotContain("UISence(Clone)", screen);
+        Click("confimBtn");   // 回到欢迎画面
+        Wait(2f);
+        screen = Look();
+        Assert.Contains("WelcomViewAnimationController(Clone)", screen);
+        Assert.DoesNotContain("UILobby(Clone)", screen);
+    }
+
+    [Fact]
     public void PlayStory_NarrationSpeakerClickWordCollectsCard_ThenNextScene()
     {
         StartInChapter1();
