@@ -19,6 +19,30 @@ public class MiniGameTests : GameRun
         Assert.Equal("Chapter1_1_1", Application.loadedLevelName);
     }
 
+    // 付费章节：地图入口（ChapterTests）之后的那一步：当前章节与它的对白表，存档停在第 scene 个场景，SceneManager 载入它
+    void EnterAt(int chapter, int scene)
+    {
+        Start();
+        TapWelcome();
+        PlayerData.curPlayChapterIndex = chapter;
+        CClientApp.get().GameDataManager.LoadDataDialogData(chapter);
+        PlayerPrefs.SetInt(Progress(chapter), scene);
+        SceneManager.Instance.LoadMainLineFirstScene(true);
+        Wait(1f);
+    }
+
+    // 答完整个游戏（6 个字），有对有错；答完最后一题载入下一个场景，进度加一
+    static void PlayAll(int chapter, string next, string anim, string win, string fail, string winTag, string failTags, Action<int> choose)
+    {
+        int before = PlayerPrefs.GetInt(Progress(chapter));
+        var sawFail = new bool[1];
+        for (int q = 0; q < 6; q++)
+            AnswerOne(anim, win, fail, winTag, failTags, sawFail, choose);
+        Assert.True(sawFail[0]);
+        Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(chapter)));
+        Assert.Equal(next, Application.loadedLevelName);
+    }
+
     static GameObject Open(string cls, params string[] fields)
     {
         var d = new Dictionary<string, string>();
@@ -44,7 +68,8 @@ public class MiniGameTests : GameRun
             }
             Assert.Contains(anim + " [BoneAnimation]  bones " + failClip, screen);
             sawFail[0] = true;
-            Assert.True(PlayerLoop.Trigger(anim, failTag));
+            foreach (var tag in failTag.Split(','))
+                Assert.True(PlayerLoop.Trigger(anim, tag));
             Wait(0.5f);
         }
         Assert.Fail("no option was right");
@@ -142,5 +167,70 @@ public class MiniGameTests : GameRun
         Wait(1f);
         Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(1)));
         Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+    }
+
+    // 选汉字的另两种写法：第二十章（待机片段结束标签 CommonEnd 才开放选项）与第十七章（收卡动画的子类，自己的 Start）
+    [Fact]
+    public void PickTheHanzi_Chapter20AndChapter17Variants_RunToNextScene()
+    {
+        EnterAt(20, 2);
+        Assert.Equal("Chapter20_game_1", Application.loadedLevelName);
+        Open("Chapter20_game_1");
+        Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[种木朵红黄蓝]\"", Look());
+        PlayAll(20, "Chapter20_game_2", "Cur_Anim", "#0", "#1", "WinEnd", "FailedEnd,CommonEnd", i => Click("Option" + (i + 1)));
+
+        EnterAt(17, 1);
+        Open("Chapter17_Game_1");
+        Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[布打灰同乌头]\"", Look());
+        PlayAll(17, "Chapter17_game_2", "Cur_Anim", "Win", "Failed", "MoveEnd_Success", "MoveEnd_Failed", i => Click("Option" + (i + 1)));
+    }
+
+    // 听音选读音的另一种写法（第十七章，按名字放片段）
+    [Fact]
+    public void PickTheSound_Chapter17Game2_RunsToTheChapterEnd()
+    {
+        EnterAt(17, 2);
+        Open("Chapter17_Game_2", "selectSoundMgr.chapterID=17", "selectSoundMgr.musicButtons=3");
+        Wait(1f);
+        Assert.Matches("TextMesh\\(Clone\\) \\[TextMesh\\]  text \"(bù|dǎ|huī|tóng|wū|tóu)\"", Look());
+        int before = PlayerPrefs.GetInt(Progress(17));
+        var sawFail = new bool[1];
+        for (int q = 0; q < 6; q++)
+            AnswerOne("Cur_Anim", "Win", "Failed", "MoveEnd_Success", "MoveEnd_Failed", sawFail, i =>
+            {
+                Click("musicButtons" + i);
+                Click("musicButtons" + i);
+            });
+        Assert.Equal("Credit", Application.loadedLevelName);   // 最后一个场景之后是片尾，进度回到 0
+        Assert.Equal(0, PlayerPrefs.GetInt(Progress(17)));
+    }
+
+    // 收字卡的故事场景（第二章 DaHai）：旁白后手指指到字上，点一下出卡，再点卡收进袋子（袋子上的数字加一），故事继续；航海结束换场景
+    [Fact]
+    public void CollectCards_DaHai_ThreeCardsIntoTheBag_ThenNextScene()
+    {
+        EnterAt(2, 0);
+        Open("DaHai");
+        Wait(1f);   // 开场旁白放完，动画继续
+        int bag = PlayerData.curChapterWordCardNum;
+        foreach (var (tag, word) in new[] { ("FengStart", "风"), ("DianStart", "点"), ("YuStart", "雨") })
+        {
+            Assert.True(PlayerLoop.Trigger("Cur_Anim", tag));
+            Wait(1f);
+            Assert.Matches("\\n      Finger\\n", Look());
+            Click("DaHai");
+            Assert.Contains("label \"" + word + "\"", Look());
+            Assert.True(PlayerLoop.Trigger("CollectionAnimation(Clone)", "ShowDone"));
+            Click("DaHai");
+            Assert.True(PlayerLoop.Trigger("CollectionAnimation(Clone)", "ShouKaPosition"));
+            Wait(1f);   // 卡飞进袋子
+            Assert.True(PlayerLoop.Trigger("CollectionAnimation(Clone)", "CollectDone"));
+            Wait(1f);
+        }
+        Assert.Equal(bag + 3, PlayerData.curChapterWordCardNum);
+        Assert.True(PlayerLoop.Trigger("Cur_Anim", "HangHaiEnd"));
+        Wait(0.5f);
+        Assert.Equal(1, PlayerPrefs.GetInt(Progress(2)));
+        Assert.Equal("Chapter2_1_2", Application.loadedLevelName);
     }
 }
