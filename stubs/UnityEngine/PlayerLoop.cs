@@ -142,7 +142,7 @@ namespace UnityEngine
                 }
             };
             foreach (var o in Engine.objects)
-                if (slash < 0 && o.placeholder && o.activeInHierarchy)
+                if (slash < 0 && o.placeholder && o.activeInHierarchy && o.name.EndsWith("(Clone)"))
                     foreach (var c in o.components) if (!c.destroyed && type.IsInstanceOfType(c)) { g = o; init(c); return g; }
             g = new GameObject(className) { placeholder = true };
             if (parent != null) g.transform.SetParent(parent.transform, false);
