@@ -6,8 +6,10 @@ using UnityEngine;
 public class UICamera : MonoBehaviour
 {
     // NGUI sets this to the camera that processed the latest event (the UI camera, once the
-    // pointer has been over the UI); here a UICamera sets it when it wakes and whenever it is unset.
-    public static Camera currentCamera = null;
+    // pointer has been over the UI); here a UICamera sets it when it wakes and whenever it is unset,
+    // and with none in the scene it is the camera the UI would be on (mainCamera).
+    static Camera mCurrent;
+    public static Camera currentCamera { get { return mCurrent != null ? mCurrent : mainCamera; } set { mCurrent = value; } }
 
     static readonly List<UICamera> list = new List<UICamera>();
 

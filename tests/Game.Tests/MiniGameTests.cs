@@ -233,4 +233,43 @@ public class MiniGameTests : GameRun
         Assert.Equal(1, PlayerPrefs.GetInt(Progress(2)));
         Assert.Equal("Chapter2_1_2", Application.loadedLevelName);
     }
+
+    // 选美猴王：水字出卡收卡，选完后转场动画在 ChangeLevel 标签换到下一个场景
+    [Fact]
+    public void ChooseMonkeyKing_ShuiCard_ThenTransitionLoadsNextScene()
+    {
+        EnterChapter1();
+        Open("ChooseMonkeyKing");
+        Assert.True(PlayerLoop.Trigger("ChooseMonkeyKingAnim", "WordShui"));
+        Wait(1f);
+        Click("ChooseMonkeyKing");
+        Assert.Contains("CollectionAnimation(Clone) [BoneAnimation]  bones WuKong xin1 playing textures shanZi=shui_01_Zi", Look());
+        Assert.True(PlayerLoop.Trigger("CollectionAnimation(Clone)", "ShowDone"));
+        Click("ChooseMonkeyKing");
+        Assert.True(PlayerLoop.Trigger("CollectionAnimation(Clone)", "CollectDone"));
+        Assert.True(PlayerLoop.Trigger("ChooseMonkeyKingAnim", "ChooseMonkeyKingDone"));
+        Wait(0.5f);
+        Assert.True(PlayerLoop.Trigger("animChapterTrasition", "ChangeLevel"));
+        Wait(0.5f);
+        Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+        Assert.Equal(1, PlayerPrefs.GetInt(Progress(1)));
+        Assert.True(PlayerLoop.Trigger("animChapterTrasition", "animEnd"));
+        Wait(0.1f);
+        Assert.DoesNotContain("ChapterTrasition(Clone)", Look());
+    }
+
+    // 旁白过场（石猴出世）：旁白文字，猴子说话，说完一秒后换场景
+    [Fact]
+    public void NarratedCutScene_MonkeyComeOut_SpeaksThenNextScene()
+    {
+        EnterChapter1();
+        Open("MonkeyComeOut");
+        Assert.True(PlayerLoop.Trigger("MonkeyBornAnimation", "MonkeySpeak"));
+        string screen = Look();
+        Assert.Contains("label \"我是从石头里蹦出来的！\"", screen);
+        Assert.Contains("MonkeyBornAnimation [BoneAnimation]  bones #1 playing", screen);
+        Wait(2f);
+        Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+        Assert.Equal(1, PlayerPrefs.GetInt(Progress(1)));
+    }
 }
