@@ -127,6 +127,9 @@ namespace UnityEngine
                 if (fields == null) return;
                 foreach (var kv in fields)
                 {
+                    // "@name=N", "@tag=T": the scene object's own name and tag
+                    if (kv.Key == "@name") { c.gameObject.name = kv.Value; continue; }
+                    if (kv.Key == "@tag") { c.gameObject.tag = kv.Value; continue; }
                     // "a.b=V": field b of the object that field a refers to (the scene holds its values too)
                     object o = c;
                     System.Reflection.FieldInfo f = null;

@@ -272,4 +272,44 @@ public class MiniGameTests : GameRun
         Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
         Assert.Equal(1, PlayerPrefs.GetInt(Progress(1)));
     }
+
+    // 第 1 章跳到水帘洞：六块石头，听到的字点对了猴子高兴、跳下一块，点错不高兴；Audio 重播；跳完换成"跳进水帘洞"
+    [Fact]
+    public void JumpToTheCave_Chapter1_HearTheWordJumpSixStones()
+    {
+        EnterChapter1();
+        Open("Chapter1LevelElem", "@name=Stones", "iStoneNum=6");
+        Open("Chapter1LevelOption", "@name=Audio", "@tag=Option", "iCurIndex=music");
+        var words = new[] { "Shan", "Shi", "Ri", "Yue", "Tu", "shui" };
+        foreach (var w in words)
+            Open("Chapter1LevelOption", "@name=" + w, "@tag=Option", "iCurIndex=" + w);
+        Wait(6f);   // 提示语后放第一个字
+        Assert.Contains("UiProgressTips(Clone) [UILabel]  label \"1/6\"", Look());
+        Click("Audio");
+        var sawFail = new bool[1];
+        for (int q = 0; q < 6; q++)
+        {
+            foreach (var w in words)
+            {
+                Click(w);
+                string screen = Look();
+                if (screen.Contains("MonkeyAnimation [BoneAnimation]  bones Happy"))
+                    break;
+                Assert.Contains("MonkeyAnimation [BoneAnimation]  bones UnHappy", screen);
+                sawFail[0] = true;
+                Assert.True(PlayerLoop.Trigger("MonkeyAnimation", "UnHappyDone"));
+            }
+            Assert.True(PlayerLoop.Trigger("MonkeyAnimation", "HappyDone"));
+            Assert.Contains("MonkeyAnimation [BoneAnimation]  bones " + (q < 5 ? "JumpWK" : "Jump"), Look());
+            foreach (var tag in new[] { "StartJump", "EndMove", "EndJump" })
+                Assert.True(PlayerLoop.Trigger("MonkeyAnimation", tag));
+            Wait(0.5f);
+        }
+        Assert.True(sawFail[0]);
+        Assert.True(PlayerLoop.Trigger("MonkeyAnimation", "GameOver"));
+        Wait(0.1f);
+        string end = Look();
+        Assert.Contains("JumpSLD (inactive)", end);
+        Assert.Contains("JumpInSLD\n", end);
+    }
 }
