@@ -346,7 +346,7 @@ namespace UnityEngine
                         else if (!deep) continue;
                         else if (ft == typeof(GameObject)) v = c.go.tr.Child(f.Name, true).go;
                         else if (ft == typeof(Transform)) v = c.go.tr.Child(f.Name, true);
-                        else if (typeof(Component).IsAssignableFrom(ft)) { if (Concrete(ft) != null) v = Frame(c.go.tr, f.Name, ft).Child(f.Name, true).go.GetComponent(ft); }
+                        else if (typeof(Component).IsAssignableFrom(ft)) { v = Ancestor(c.go.tr._parent, ft); if (v == null && Concrete(ft) != null) v = Frame(c.go.tr, f.Name, ft).Child(f.Name, true).go.GetComponent(ft); }
                         else if (typeof(Object).IsAssignableFrom(ft)) v = Assets.Make(ft, f.Name);
                         if (v != null) f.SetValue(c, v);
                     }
@@ -356,6 +356,14 @@ namespace UnityEngine
 
         // a widget that a prefab puts on a background of its own (PlaceholderFrame) gets a blank frame "<field>Frame" around it
         static Transform Frame(Transform t, string field, Type ft) => ft.IsDefined(typeof(PlaceholderFrameAttribute), true) ? t.Child(field + "Frame", true) : t;
+
+        // a script's reference to the one its prefab hangs under (ClickMusicButton.manager: the SelectSoundMgr above it)
+        static Component Ancestor(Transform t, Type ft)
+        {
+            for (; t != null; t = t._parent)
+                foreach (var x in t.go.components) if (!x.destroyed && x is MonoBehaviour && ft.IsInstanceOfType(x)) return x;
+            return null;
+        }
 
         internal static Type Concrete(Type t)
         {

@@ -101,6 +101,7 @@ public class MiniGameTests : GameRun
         Wait(1f);
         string screen = Look();
         Assert.Contains("musicButtons0 [ClickMusicButton, BoxCollider2D]", screen);
+        Assert.DoesNotContain("manager [SelectSoundMgr", screen);   // 按钮的 manager 就是上面的 SelectSoundMgr
         int before = PlayerPrefs.GetInt(Progress(1));
         var sawFail = new bool[1];
         for (int q = 0; q < 6; q++)
