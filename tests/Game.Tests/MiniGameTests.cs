@@ -313,4 +313,37 @@ public class MiniGameTests : GameRun
         Assert.Contains("JumpSLD (inactive)", end);
         Assert.Contains("JumpInSLD\n", end);
     }
+
+    // 故事动画在事件标签处停下问一个字（第八章）：答对动画继续，答错选项马上重新可点；最后 MoveEnd 换场景
+    [Fact]
+    public void StoryPacedHanzi_Chapter8_EventsPauseForOneQuestionEach()
+    {
+        EnterAt(8, 1);
+        Open("Chapter8_Game");
+        var story = GameObject.Find("Cur_Anim").GetComponent<SmoothMoves.BoneAnimation>().mAnimationStates[0];
+        var sawFail = false;
+        for (int q = 0; q < 6; q++)
+        {
+            Assert.True(PlayerLoop.Trigger("Cur_Anim", "Event" + (q + 1)));
+            Wait(0.1f);
+            Assert.Equal(0f, story.speed);
+            Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[上下入出抓走]\"", Look());
+            for (int i = 1; story.speed == 0f; i++)
+            {
+                Click("Option" + i);
+                if (story.speed == 0f)
+                {
+                    sawFail = true;   // 答错：选项马上可点
+                    Assert.Contains("Option" + (i + 1) + " [Animation, ClickHanZi, BoxCollider2D]", Look());
+                }
+            }
+            Wait(2.5f);
+            Assert.Contains("Option1 (inactive)", Look());
+        }
+        Assert.True(sawFail);
+        Assert.True(PlayerLoop.Trigger("Cur_Anim", "MoveEnd"));
+        Wait(0.5f);
+        Assert.Equal("Chapter8_game_2", Application.loadedLevelName);
+        Assert.Equal(2, PlayerPrefs.GetInt(Progress(8)));
+    }
 }
