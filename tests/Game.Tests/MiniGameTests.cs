@@ -121,13 +121,16 @@ public class MiniGameTests : GameRun
     public void StoneJump_Chapter1_HappyJumpsToNextStone_UnhappyReenablesOptions()
     {
         EnterChapter1();
+        Open("Chapter4LevelPreview", "@name=chapter1_game_1");
+        Open("Chapter4LevelElem", "@name=Stones", "iStoneNum=6");
         Open("chapter1");
+        Assert.Contains("Stone6 [SpriteRenderer", Look());
         Assert.Matches("Option1 \\[Animation, ClickHanZi, BoxCollider2D\\]\\n\\s+TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[山石日月土水]\"", Look());
         int before = PlayerPrefs.GetInt(Progress(1));
         var sawFail = new bool[1];
         for (int q = 0; q < 6; q++)
         {
-            AnswerOne("Cur_Anim", "Happy", "UnHappy", "HappyDone", "UnHappyDone", sawFail, i => Click("chapter1/selectHanZiMgr/Option" + (i + 1)));
+            AnswerOne("Cur_Anim", "Happy", "UnHappy", "HappyDone", "UnHappyDone", sawFail, i => Click("Option" + (i + 1)));
             Assert.Contains("Cur_Anim [BoneAnimation]  bones " + (q < 5 ? "JumpWK" : "Jump"), Look());
             foreach (var tag in new[] { "StartJump", "EndMove", "EndJump" })
                 Assert.True(PlayerLoop.Trigger("Cur_Anim", tag));
