@@ -83,13 +83,7 @@ public class MiniGameTests : GameRun
         string screen = Look();
         Assert.Contains("Option1 [Animation, ClickHanZi, BoxCollider2D]", screen);
         Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[山石日月土水]\"", screen);
-        int before = PlayerPrefs.GetInt(Progress(1));
-        var sawFail = new bool[1];
-        for (int q = 0; q < 6; q++)
-            AnswerOne("AnimIdle", "dadui", "dacuo", "WinEnd", "FailedEnd", sawFail, i => Click("Option" + (i + 1)));
-        Assert.True(sawFail[0]);
-        Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(1)));
-        Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+        PlayAll(1, "Chapter1_1_2", "AnimIdle", "dadui", "dacuo", "WinEnd", "FailedEnd", i => Click("Option" + (i + 1)));
     }
 
     // 听音选读音：第一下播放，第二下作答
@@ -102,18 +96,12 @@ public class MiniGameTests : GameRun
         string screen = Look();
         Assert.Contains("musicButtons0 [ClickMusicButton, BoxCollider2D]", screen);
         Assert.DoesNotContain("manager [SelectSoundMgr", screen);   // 按钮的 manager 就是上面的 SelectSoundMgr
-        int before = PlayerPrefs.GetInt(Progress(1));
-        var sawFail = new bool[1];
-        for (int q = 0; q < 6; q++)
-            AnswerOne("Cur_Anim", "#1", "#2", "MoveEnd_Success", "MoveEnd_Failed", sawFail, i =>
-            {
-                Click("musicButtons" + i);
-                Assert.Contains("bg [SpriteRenderer]  sprite btn_Reading", Look());   // 第一下只是播放读音
-                Click("musicButtons" + i);
-            });
-        Assert.True(sawFail[0]);
-        Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(1)));
-        Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+        PlayAll(1, "Chapter1_1_2", "Cur_Anim", "#1", "#2", "MoveEnd_Success", "MoveEnd_Failed", i =>
+        {
+            Click("musicButtons" + i);
+            Assert.Contains("bg [SpriteRenderer]  sprite btn_Reading", Look());   // 第一下只是播放读音
+            Click("musicButtons" + i);
+        });
     }
 
     // 跳石头：答对猴子高兴、跳到下一块石头后出下一题；答错不高兴，结束标签后选项重新可点
