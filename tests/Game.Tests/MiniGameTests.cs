@@ -83,7 +83,30 @@ public class MiniGameTests : GameRun
         string screen = Look();
         Assert.Contains("Option1 [Animation, ClickHanZi, BoxCollider2D]", screen);
         Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[山石日月土水]\"", screen);
+        Assert.True(PlayerLoop.Click("replayButton"));   // 再听一遍：字的读音（替身声音长 0 s）
+        Assert.Contains(GameObject.Find("SoundMgr").GetComponents<AudioSource>(), a => a.clip.name.StartsWith("c01-3"));
         PlayAll(1, "Chapter1_1_2", "AnimIdle", "dadui", "dacuo", "WinEnd", "FailedEnd", i => Click("Option" + (i + 1)));
+    }
+
+    // 电视版：遥控器的方向键把焦点移到选项上，确认键就是点它
+    [Fact]
+    public void PickTheHanzi_TVRemote_FocusAnOptionAndPressIt()
+    {
+        Start("TV_Set_Platform");
+        TapWelcome();
+        UIMgr.Single().postMsg(5, new List<object> { 1, (int)MainLineSmallMapItemStatus.Active });
+        Click("storyLineButton");
+        Wait(5f);
+        Open("chapter1_game_1");
+        foreach (var key in new[] { KeyCode.RightArrow, KeyCode.RightArrow })
+        {
+            PlayerLoop.PressKey(key);
+            Wait(0.2f);
+        }
+        Assert.NotNull(PlayerLoop.FindActive("Option2/UICornerBorder(Clone)"));
+        PlayerLoop.PressKey(KeyCode.Return);
+        Wait(0.2f);
+        Assert.Matches("AnimIdle \\[BoneAnimation\\]  bones (dadui|dacuo) playing", Look());
     }
 
     // 听音选读音：第一下播放，第二下作答
