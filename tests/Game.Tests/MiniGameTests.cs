@@ -109,6 +109,20 @@ public class MiniGameTests : GameRun
         Assert.Matches("AnimIdle \\[BoneAnimation\\]  bones (dadui|dacuo) playing", Look());
     }
 
+    // 小游戏开始 2 秒后 UISence 出现跳过按钮，点了就换到下一个场景
+    [Fact]
+    public void SkipButton_ShowsTwoSecondsIntoAGame_AndLoadsTheNextScene()
+    {
+        EnterChapter1();
+        Open("chapter1_game_1");
+        Assert.Contains("skipButton (inactive)", Look());
+        Wait(2f);
+        Click("skipButton");
+        Wait(1.5f);
+        Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
+        Assert.Equal(1, PlayerPrefs.GetInt(Progress(1)));
+    }
+
     // 听音选读音：第一下播放，第二下作答
     [Fact]
     public void PickTheSound_Chapter1Game2_FirstTapPlaysSecondAnswers_LastAnswerLoadsNextScene()
