@@ -31,16 +31,31 @@ public class MiniGameTests : GameRun
         Wait(1f);
     }
 
-    // 答完整个游戏（6 个字），有对有错；答完最后一题载入下一个场景，进度加一
-    static void PlayAll(int chapter, string next, string anim, string win, string fail, string winTag, string failTags, Action<int> choose)
+    // 答完整个游戏（6 个字），第一题先点一个错的；答完最后一题载入下一个场景，进度加一
+    static void PlayAll(int chapter, string next, string anim, string win, string fail, string winTag, string failTags, Func<int> wrong, Action<int> choose)
     {
         int before = PlayerPrefs.GetInt(Progress(chapter));
-        var sawFail = new bool[1];
-        for (int q = 0; q < 6; q++)
-            AnswerOne(anim, win, fail, winTag, failTags, sawFail, choose);
-        Assert.True(sawFail[0]);
+        Assert.True(AnswerOne(anim, win, fail, winTag, failTags, choose, wrong()));
+        for (int q = 1; q < 6; q++)
+            AnswerOne(anim, win, fail, winTag, failTags, choose);
         Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(chapter)));
         Assert.Equal(next, Application.loadedLevelName);
+    }
+
+    // 听到的字：重播按钮放的读音（替身声音长 0 s，同一帧里还在）
+    static string Heard(string replay = "replayButton")
+    {
+        Assert.True(PlayerLoop.Click(replay));
+        return DialogueItem.get().GetData(GameObject.Find("SoundMgr").GetComponents<AudioSource>().Last(a => a.clip.name.StartsWith("c")).clip.name).Content;
+    }
+
+    static string Word(string option) => GameObject.Find(option).transform.Find("TextMesh_Dynamic(Clone)").GetComponent<TextMesh>().text;
+
+    // 不是 word 的那个选项（OptionN 从 0 数）
+    static int Not(string word, string prefix = "Option", int from = 1)
+    {
+        for (int i = 0; ; i++)
+            if (Word(prefix + (i + from)) != word) return i;
     }
 
     static GameObject Open(string cls, params string[] fields)
@@ -52,27 +67,29 @@ public class MiniGameTests : GameRun
         return g;
     }
 
-    // 依次点选项，按动画的反应（赢的片段 / 输的片段）找出对的一个；输了先用输的标签结束反应
-    static void AnswerOne(string anim, string winClip, string failClip, string winTag, string failTag, bool[] sawFail, Action<int> choose)
+    // 从第 first 个起依次点选项，按动画的反应（赢的片段 / 输的片段）找出对的一个；输了先用输的标签结束反应。见到输了为真
+    static bool AnswerOne(string anim, string winClip, string failClip, string winTag, string failTag, Action<int> choose, int first = 0)
     {
-        for (int i = 0; i < 3; i++)
+        bool sawFail = false;
+        for (int k = 0; k < 3; k++)
         {
-            choose(i);
+            choose((first + k) % 3);
             string screen = Look();
             Wait(1f);   // 反应片段放完，动画数据里的结束标签才到
             if (screen.Contains(anim + " [BoneAnimation]  bones " + winClip))
             {
                 Assert.True(PlayerLoop.Trigger(anim, winTag));
                 Wait(0.5f);
-                return;
+                return sawFail;
             }
             Assert.Contains(anim + " [BoneAnimation]  bones " + failClip, screen);
-            sawFail[0] = true;
+            sawFail = true;
             foreach (var tag in failTag.Split(','))
                 Assert.True(PlayerLoop.Trigger(anim, tag));
             Wait(0.5f);
         }
         Assert.Fail("no option was right");
+        return sawFail;
     }
 
     [Fact]
@@ -83,9 +100,7 @@ public class MiniGameTests : GameRun
         string screen = Look();
         Assert.Contains("Option1 [Animation, ClickHanZi, BoxCollider2D]", screen);
         Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[山石日月土水]\"", screen);
-        Assert.True(PlayerLoop.Click("replayButton"));   // 再听一遍：字的读音（替身声音长 0 s）
-        Assert.Contains(GameObject.Find("SoundMgr").GetComponents<AudioSource>(), a => a.clip.name.StartsWith("c01-3"));
-        PlayAll(1, "Chapter1_1_2", "AnimIdle", "dadui", "dacuo", "WinEnd", "FailedEnd", i => Click("Option" + (i + 1)));
+        PlayAll(1, "Chapter1_1_2", "AnimIdle", "dadui", "dacuo", "WinEnd", "FailedEnd", () => Not(Heard()), i => Click("Option" + (i + 1)));
     }
 
     // 电视版：遥控器的方向键把焦点移到选项上，确认键就是点它
@@ -133,7 +148,7 @@ public class MiniGameTests : GameRun
         string screen = Look();
         Assert.Contains("musicButtons0 [ClickMusicButton, BoxCollider2D]", screen);
         Assert.DoesNotContain("manager [SelectSoundMgr", screen);   // 按钮的 manager 就是上面的 SelectSoundMgr
-        PlayAll(1, "Chapter1_1_2", "Cur_Anim", "#1", "#2", "MoveEnd_Success", "MoveEnd_Failed", i =>
+        PlayAll(1, "Chapter1_1_2", "Cur_Anim", "#1", "#2", "MoveEnd_Success", "MoveEnd_Failed", () => Not(GameObject.Find("WordLabel(Clone)").GetComponent<UILabel>().text, "musicButtons", 0), i =>
         {
             Click("musicButtons" + i);
             Assert.Contains("bg [SpriteRenderer]  sprite btn_Reading", Look());   // 第一下只是播放读音
@@ -152,10 +167,10 @@ public class MiniGameTests : GameRun
         Assert.Contains("Stone6 [SpriteRenderer", Look());
         Assert.Matches("Option1 \\[Animation, ClickHanZi, BoxCollider2D\\]\\n\\s+TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[山石日月土水]\"", Look());
         int before = PlayerPrefs.GetInt(Progress(1));
-        var sawFail = new bool[1];
         for (int q = 0; q < 6; q++)
         {
-            AnswerOne("Cur_Anim", "Happy", "UnHappy", "HappyDone", "UnHappyDone", sawFail, i => Click("Option" + (i + 1)));
+            bool sawFail = AnswerOne("Cur_Anim", "Happy", "UnHappy", "HappyDone", "UnHappyDone", i => Click("Option" + (i + 1)), q == 0 ? Not(Heard()) : 0);
+            Assert.True(sawFail || q > 0);
             Assert.Contains("Cur_Anim [BoneAnimation]  bones " + (q < 5 ? "JumpWK" : "Jump"), Look());
             foreach (var tag in new[] { "StartJump", "EndMove", "EndJump" })
                 Assert.True(PlayerLoop.Trigger("Cur_Anim", tag));
@@ -163,7 +178,6 @@ public class MiniGameTests : GameRun
         }
         Assert.True(PlayerLoop.Trigger("Cur_Anim", "GameOver"));   // 最后一跳（Jump）的结束标签
         Wait(0.5f);
-        Assert.True(sawFail[0]);
         Assert.Equal(before + 1, PlayerPrefs.GetInt(Progress(1)));
         Assert.Equal("Chapter1_1_2", Application.loadedLevelName);
     }
@@ -206,12 +220,12 @@ public class MiniGameTests : GameRun
         Assert.Equal("Chapter20_game_1", Application.loadedLevelName);
         Open("Chapter20_game_1");
         Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[种木朵红黄蓝]\"", Look());
-        PlayAll(20, "Chapter20_game_2", "Cur_Anim", "#0", "#1", "WinEnd", "FailedEnd,CommonEnd", i => Click("Option" + (i + 1)));
+        PlayAll(20, "Chapter20_game_2", "Cur_Anim", "#0", "#1", "WinEnd", "FailedEnd,CommonEnd", () => Not(Heard()), i => Click("Option" + (i + 1)));
 
         EnterAt(17, 1);
         Open("Chapter17_Game_1");
         Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[布打灰同乌头]\"", Look());
-        PlayAll(17, "Chapter17_game_2", "Cur_Anim", "Win", "Failed", "MoveEnd_Success", "MoveEnd_Failed", i => Click("Option" + (i + 1)));
+        PlayAll(17, "Chapter17_game_2", "Cur_Anim", "Win", "Failed", "MoveEnd_Success", "MoveEnd_Failed", () => Not(Heard()), i => Click("Option" + (i + 1)));
     }
 
     // 听音选读音的另一种写法（第十七章，按名字放片段）
@@ -222,10 +236,8 @@ public class MiniGameTests : GameRun
         Open("Chapter17_Game_2", "selectSoundMgr.chapterID=17", "selectSoundMgr.musicButtons=3");
         Wait(1f);
         Assert.Matches("TextMesh\\(Clone\\) \\[TextMesh\\]  text \"(bù|dǎ|huī|tóng|wū|tóu)\"", Look());
-        int before = PlayerPrefs.GetInt(Progress(17));
-        var sawFail = new bool[1];
         for (int q = 0; q < 6; q++)
-            AnswerOne("Cur_Anim", "Win", "Failed", "MoveEnd_Success", "MoveEnd_Failed", sawFail, i =>
+            AnswerOne("Cur_Anim", "Win", "Failed", "MoveEnd_Success", "MoveEnd_Failed", i =>
             {
                 Click("musicButtons" + i);
                 Click("musicButtons" + i);
@@ -314,18 +326,18 @@ public class MiniGameTests : GameRun
             Open("Chapter1LevelOption", "@name=" + w, "@tag=Option", "iCurIndex=" + w);
         Wait(6f);   // 提示语后放第一个字
         Assert.Contains("UiProgressTips(Clone) [UILabel]  label \"1/6\"", Look());
-        Click("Audio");
-        var sawFail = new bool[1];
+        string heard = Heard("Audio");   // 重播
+        bool sawFail = false;
         for (int q = 0; q < 6; q++)
         {
-            foreach (var w in words)
+            foreach (var w in q == 0 ? words.OrderBy(w => DialogueItem.get().GetData("c01-3" + Array.IndexOf(words, w)).Content == heard) : words.AsEnumerable())
             {
                 Click(w);
                 string screen = Look();
                 if (screen.Contains("MonkeyAnimation [BoneAnimation]  bones Happy"))
                     break;
                 Assert.Contains("MonkeyAnimation [BoneAnimation]  bones UnHappy", screen);
-                sawFail[0] = true;
+                sawFail = true;
                 Assert.True(PlayerLoop.Trigger("MonkeyAnimation", "UnHappyDone"));
             }
             Assert.True(PlayerLoop.Trigger("MonkeyAnimation", "HappyDone"));
@@ -334,7 +346,7 @@ public class MiniGameTests : GameRun
                 Assert.True(PlayerLoop.Trigger("MonkeyAnimation", tag));
             Wait(0.5f);
         }
-        Assert.True(sawFail[0]);
+        Assert.True(sawFail);
         Assert.True(PlayerLoop.Trigger("MonkeyAnimation", "GameOver"));
         Wait(0.1f);
         string end = Look();
@@ -356,13 +368,15 @@ public class MiniGameTests : GameRun
             Wait(0.1f);
             Assert.Equal(0f, story.speed);
             Assert.Matches("TextMesh_Dynamic\\(Clone\\) \\[TextMesh\\]  text \"[上下入出抓走]\"", Look());
-            for (int i = 1; story.speed == 0f; i++)
+            int first = q == 0 ? Not(Heard()) : 0;
+            for (int k = 0; story.speed == 0f; k++)
             {
+                int i = (first + k) % 3 + 1;
                 Click("Option" + i);
                 if (story.speed == 0f)
                 {
                     sawFail = true;   // 答错：选项马上可点
-                    Assert.Contains("Option" + (i + 1) + " [Animation, ClickHanZi, BoxCollider2D]", Look());
+                    Assert.Contains("Option" + (i % 3 + 1) + " [Animation, ClickHanZi, BoxCollider2D]", Look());
                 }
             }
             Wait(2.5f);
