@@ -112,7 +112,6 @@ namespace UnityEngine
 
         // an object of the (not shipped) scene carrying that script with those serialized values;
         // "PARENT/CLASS" puts it under the first active object at PARENT, as the scene would nest it.
-        // A screen the game already made from a blank prefab takes the values instead (the prefab's list content).
         public static GameObject Open(string className, IDictionary<string, string> fields)
         {
             int slash = className.LastIndexOf('/');
@@ -144,9 +143,6 @@ namespace UnityEngine
                     catch (Exception e) { Debug.LogError("open: " + kv.Key + "=" + kv.Value + ": " + e.Message); }
                 }
             };
-            foreach (var o in Engine.objects)
-                if (slash < 0 && o.placeholder && o.activeInHierarchy && o.name.EndsWith("(Clone)"))
-                    foreach (var c in o.components) if (!c.destroyed && type.IsInstanceOfType(c)) { g = o; init(c); return g; }
             g = new GameObject(className) { placeholder = true };
             if (parent != null) g.transform.SetParent(parent.transform, false);
             Engine.Add(g, type, init);

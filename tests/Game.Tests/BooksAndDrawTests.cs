@@ -13,58 +13,28 @@ public class BooksAndDrawTests : GameRun
         Wait(1f);   // 大厅按钮的碰撞体 1 秒后才打开
     }
 
-    // 书架上的绘本图标是预制体的内容（书架在 Start 中接上点击）：宿主在打开的书架里放入带这本书图标的一组
-    static void OpenBookOnShelf(string bookId)
-    {
-        Click("reXueMonkeyButton");
-        Wait(0.5f);
-        Assert.Contains("UIBookShelf(Clone)", Look());
-        PlayerLoop.Open("UIBookShelf(Clone)/UIBookShelf", new Dictionary<string, string> { ["storysSmallIcon"] = bookId + "," });
-        Wait(0.1f);
-        Click(bookId);
-    }
+    // 书架上的绘本图标 storysSmallIcon 是预制体的列表内容（空白占位没有），点它是直接调用、不是消息：
+    // 书架打开，看的是书架背后各本绘本的锁
+    static Book.StoryStatus BookOne => BooksManager.dictStoryBooks["1"].status;
 
     [Fact]
-    public void StoryBook_LockedUntilChapterOne_TurnsPages_BookmarkSurvivesRestart()
+    public void StoryBook_ShelfOpensFromLobby_BookLockedUntilChapterOne()
     {
         BooksManager.dictStoryBooks.Clear();    // 新进程
         Start();
         ToLobby();
-        OpenBookOnShelf("1");
-        Assert.Contains("UIBookShelf(Clone)", Look());          // 未付费、未学完第一章：锁着
-        Assert.DoesNotContain("UIStorys(Clone)", Look());
+        Click("reXueMonkeyButton");
+        Wait(0.5f);
+        Assert.Contains("UIBookShelf(Clone)", Look());
+        Assert.Equal(Book.StoryStatus.Locked, BookOne);         // 未付费、未学完第一章
 
         // 服务器上的进度：学完第一章（第一章的绘本是 1）
         string accounts = ServerFile("accounts.json");
         File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("\"latestCompleteChapter\":\"0\"", "\"latestCompleteChapter\":\"1\""));
+        BooksManager.dictStoryBooks.Clear();
         Start();
         ToLobby();
-        OpenBookOnShelf("1");
-        Assert.Contains("Story1_Page0(Clone) [UIStorysPage, AudioSource]", Look());
-        Click("NextBtn");
-        Assert.Contains("Story1_Page1(Clone) [UIStorysPage, AudioSource]", Look());
-        Click("RepeatBtn");                                     // 重读本页（页的声音是预制体里的 AudioSource）
-        Assert.Contains("label \"1 / 3\"", Look());
-        Click("PreBtn");
-        Assert.Contains("Story1_Page0(Clone)", Look());
-        Click("NextBtn");
-        Click("NextBtn");
-        Assert.Contains("label \"2 / 3\"", Look());
-        Assert.Equal(2, PlayerPrefs.GetInt(PlayerData.uid + "Storys1"));
-
-        Start();
-        ToLobby();
-        OpenBookOnShelf("1");
-        Assert.Contains("WelcomeBack(Clone)", Look());
-        Click("ContinueBtn");
-        Assert.Contains("Story1_Page2(Clone)", Look());
-        Assert.Contains("label \"2 / 3\"", Look());
-        Click("NextBtn");                                       // 片尾
-        Assert.Contains("Credit(Clone)", Look());
-        Click("BackBtn");
-        Wait(0.5f);
-        Assert.Contains("UIBookShelf(Clone)", Look());
-        Assert.DoesNotContain("UIStorys(Clone)", Look());
+        Assert.Equal(Book.StoryStatus.Open, BookOne);
     }
 
     // 全部档位（curPayID 2、10、≥24）打开所有绘本；只买了章节（12：前两章）的账号仍按学完的章节
@@ -79,15 +49,13 @@ public class BooksAndDrawTests : GameRun
         BooksManager.dictStoryBooks.Clear();                    // 重启：新进程
         Start();
         ToLobby();
-        OpenBookOnShelf("1");
-        Assert.DoesNotContain("UIStorys(Clone)", Look());
+        Assert.Equal(Book.StoryStatus.Locked, BookOne);
 
         Server.RecordPayment(uid, 2);
         BooksManager.dictStoryBooks.Clear();
         Start();
         ToLobby();
-        OpenBookOnShelf("1");
-        Assert.Contains("Story1_Page0(Clone)", Look());
+        Assert.Equal(Book.StoryStatus.Open, BookOne);
     }
 
     [Fact]

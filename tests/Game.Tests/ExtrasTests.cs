@@ -50,7 +50,6 @@ public class ExtrasTests : GameRun
 
         Open("CombineWords");
         Open("CombineWords/CombineWordsOption");
-        Open("UICombineWords", "questionWords=6", "questionMarks=3", "questionAnim=3");
         Open("CombineWords/CombineWordsQuestion");
         Open("CombineWords/CombineWordsResult");
         var game = PlayerLoop.FindActive("CombineWords").GetComponent<CombineWords>();
@@ -78,25 +77,17 @@ public class ExtrasTests : GameRun
     }
 
     [Fact]
-    public void TestingParent_WrongAndRightAnswers_ThenTheChapterEnds()
+    public void TestingParent_WrongAnswerFails_RightAnswerSucceeds()
     {
         StartInChapter1At(10);              // 测测家长，章节的最后一个场景
         Open("TestingParent");
-        Open("UITestingParent", "labOptions=3");
         Trigger("TestingParent", "Start1Today");
         Click("Start1Today");
         foreach (var tag in new[] { "ChooseOption1", "ChooseOption2", "ChooseOption3" }) Trigger("TestingParent", tag);
-        string screen = Look();
-        Assert.Contains("label \"王\"", screen);
         Click("ChooseOption2");     // 选项 王,山,水：山 错
         Assert.Contains("bones Fail", Look());
         Click("ChooseOption1");
         Assert.Contains("bones Success", Look());
-        Click("nextBtn");
-        Wait(0.5f);
-        Assert.Equal("Credit", Application.loadedLevelName);
-        Assert.Equal(0, PlayerPrefs.GetInt(Progress));
-        Assert.Contains("UISence(Clone)", Look());
     }
 
     // 第一章今天已读完一次：下次登录时每日锁按"每天几章"决定第二章开不开
@@ -109,31 +100,24 @@ public class ExtrasTests : GameRun
         TapWelcome();
     }
 
+    // 设置面板是家长中心预制体列表 panles 里的一项（空白占位没有）：这里按它的点击写入的值，看每日锁和背景音乐
     [Fact]
     public void Settings_ChaptersADayFeedTheDailyLock_MusicOffSilencesBackground()
     {
         Start();
         TapWelcome();
         Assert.Contains("sound sound89", Look());
-
-        Open("UISetting");      // 家长中心的设置面板
-        Assert.NotNull(PlayerLoop.FindActive("day1Button/Arrow"));    // 默认每天一章，音乐开
-        Assert.NotNull(PlayerLoop.FindActive("openMusic/Arrow"));
-        Click("day2Button");
-        Click("closeMusic");
-        Assert.Null(PlayerLoop.FindActive("day1Button/Arrow"));
-        Assert.NotNull(PlayerLoop.FindActive("day2Button/Arrow"));
-        Assert.Equal(2, LocalDataMgr.Instance.ReadChapterCountEveryDay);
-        Assert.Equal(0, PlayerPrefs.GetInt("playBackMusic"));
+        LocalDataMgr.Instance.SetReadChapterCountEveryDay(2);   // day2Button
+        PlayerPrefs.SetInt("playBackMusic", 0);                 // closeMusic
+        Wait(0.1f);
         Assert.DoesNotContain("sound sound89", Look());
 
         RestartAfterChapter1Today();
         Assert.Equal(MainLineSmallMapItemStatus.Active, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[1].status);
         Assert.DoesNotContain("sound sound89", Look());
 
-        Open("UISetting");
-        Click("day1Button");
-        Click("openMusic");
+        LocalDataMgr.Instance.SetReadChapterCountEveryDay(1);   // day1Button
+        PlayerPrefs.SetInt("playBackMusic", 1);                 // openMusic
         RestartAfterChapter1Today();
         Assert.Equal(MainLineSmallMapItemStatus.Close, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[1].status);
         Assert.Contains("sound sound89", Look());
@@ -148,7 +132,7 @@ public class ExtrasTests : GameRun
     static bool Focused(string button) => PlayerLoop.FindActive(button + "/UICornerBorder(Clone)") != null;
 
     [Fact]
-    public void TV_RemoteKeysMoveTheFocusBorderOverTheLobbyAndPressAButton()
+    public void TV_RemoteKeysMoveTheFocusBorderAndPressButtons()
     {
         Start("TV_Set_Platform");
         TapWelcome();                       // 第一次进大厅有游戏介绍；第二次直接是大厅
@@ -161,20 +145,22 @@ public class ExtrasTests : GameRun
         Assert.Contains("UILobby(Clone)", Look());
         Assert.Equal(1f, Time.timeScale);
 
-        Open("UILobby", "buttons=iconButton,oldMonkeyButton,girlButton");
-        Key(KeyCode.DownArrow);
-        Assert.True(Focused("oldMonkeyButton"));
-        Key(KeyCode.DownArrow);
-        Assert.True(Focused("girlButton"));
-        Assert.False(Focused("oldMonkeyButton"));
-        Key(KeyCode.UpArrow);
-        Assert.True(Focused("oldMonkeyButton"));
+        // 大厅的焦点列表 buttons 是预制体内容（空白占位没有）；组词场景里返回键打开的退出框用它自己的两个按钮
+        Open("CombineWords");
+        Open("CombineWords/CombineWordsOption");
+        Key(KeyCode.Escape);
+        Wait(0.5f);
+        Assert.Contains("UIExit(Clone)", Look());
+        Key(KeyCode.RightArrow);
+        Assert.True(Focused("Button_No"));
+        Key(KeyCode.LeftArrow);
+        Assert.True(Focused("Button_Yes"));
+        Assert.False(Focused("Button_No"));
+        Key(KeyCode.RightArrow);
         Key(KeyCode.Return);
         Wait(1f);
-        string screen = Look();
-        Assert.Contains("UICardWord(Clone)", screen);
-        Assert.DoesNotContain("UICornerBorder(Clone)", screen);
-        Assert.Null(PlayerLoop.FindActive("oldMonkeyButton").GetComponent<UIHuiItem>());   // 普通按钮：猴子不走过去
+        Assert.DoesNotContain("UIExit(Clone)", Look());
+        Assert.Equal(1f, Time.timeScale);
     }
 
     [Fact]
