@@ -292,12 +292,7 @@ public class BooksManager
 		Book tmp_book = null;
 		if(dictStoryBooks.ContainsKey(book_id) && dictStoryBooks.TryGetValue(book_id,out tmp_book))
 		{
-			if(tmp_book.status == Book.StoryStatus.Locked)//未解锁，回到书架
-			{
-				Debug.Log("绘本未解锁 Id:"+book_id);
-				UIMgr.Single().CreateOrGetUI<UIBookShelf>(ClientGlobalData.StoryPrefabPath + "UIBookShelf");
-			}
-			else if(tmp_book.isLoadBundle)//需要加载bundle
+			if(tmp_book.isLoadBundle)//需要加载bundle
 			{
 				ClientRoot.get().LoadStorysResource(book_id);//文件在线程加载中，延迟读绘本，
 			}
