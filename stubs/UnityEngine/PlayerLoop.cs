@@ -120,8 +120,9 @@ namespace UnityEngine
             className = className.Substring(slash + 1);
             var type = Engine.ProjectType(className, true);
             if (type == null) { Debug.LogError("open: no component class " + className); return null; }
-            GameObject g = null;
-            Action<Component> init = c =>
+            var g = new GameObject(className) { placeholder = true };
+            if (parent != null) g.transform.SetParent(parent.transform, false);
+            Engine.Add(g, type, c =>
             {
                 if (fields == null) return;
                 foreach (var kv in fields)
@@ -142,22 +143,19 @@ namespace UnityEngine
                     try { f.SetValue(o, Parse(kv.Value, f.FieldType, ((Component)o).gameObject, f.Name)); }
                     catch (Exception e) { Debug.LogError("open: " + kv.Key + "=" + kv.Value + ": " + e.Message); }
                 }
-            };
-            g = new GameObject(className) { placeholder = true };
-            if (parent != null) g.transform.SetParent(parent.transform, false);
-            Engine.Add(g, type, init);
+            });
             return g;
         }
 
         // VALUE: a number, word or enum name; "a,b,c" for a list or array; for Unity objects the names of
-        // placeholder children carrying that component (a count N for a list: children FIELD0..FIELD{N-1}; "N," names one child N)
+        // placeholder children carrying that component (a count N for a list: children FIELD0..FIELD{N-1})
         static object Parse(string s, System.Type t, GameObject g, string field)
         {
             if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
             {
                 var et = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];
-                var parts = s.Split(',', StringSplitOptions.RemoveEmptyEntries);
-                if (typeof(Object).IsAssignableFrom(et) && !s.Contains(',') && int.TryParse(s, out int n))
+                var parts = s.Length == 0 ? new string[0] : s.Split(',');
+                if (typeof(Object).IsAssignableFrom(et) && parts.Length == 1 && int.TryParse(parts[0], out int n))
                 {
                     parts = new string[n];
                     for (int i = 0; i < n; i++) parts[i] = field + i;
