@@ -89,9 +89,11 @@ public static class Program
                 for (int i = 2; i < w.Count; i++)
                 {
                     int eq = w[i].IndexOf('=');
-                    if (eq > 0) fields[w[i].Substring(0, eq)] = w[i].Substring(eq + 1);
+                    if (eq > 0) fields[w[i].Substring(0, eq)] = w[i].Substring(eq + 1); else fields[w[i]] = "";
                 }
-                Say(PlayerLoop.Open(Arg(1), fields) != null, "opened " + w[1], "can't open " + w[1]);
+                var opened = PlayerLoop.Open(Arg(1), fields);
+                if (fields.ContainsKey("@prefab")) Console.WriteLine("[player] " + w[1] + "'s prefabs hold that" + (opened != null ? ", " + opened.name + " too" : ""));
+                else Say(opened != null, "opened " + w[1], "can't open " + w[1]);
                 break;
             default:
                 Console.WriteLine("[player] commands: look | click NAME | type NAME TEXT | key KEYCODE | trigger NAME TAG | drag NAME DX DY | post ID [PARAM ...] | wait SECONDS | open CLASS [FIELD=VALUE ...] | quit");

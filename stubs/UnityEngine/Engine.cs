@@ -18,12 +18,14 @@ namespace UnityEngine
         static readonly List<Component> toWake = new List<Component>();
         static int suspend, fillDepth;
         internal static string pendingLevel;
+        internal static readonly List<GameObject> assets = new List<GameObject>();        // blank prefab assets (their content is the user's)
+        internal static readonly Dictionary<Type, Action<Component>> content = new Dictionary<Type, Action<Component>>();
         const BindingFlags Declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
         internal static void Clear()
         {
             foreach (var g in objects) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
-            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); doomed.Clear(); toWake.Clear();
+            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); doomed.Clear(); toWake.Clear(); assets.Clear(); content.Clear();
             suspend = fillDepth = 0; pendingLevel = null;
         }
 
@@ -82,7 +84,7 @@ namespace UnityEngine
                 go.components.Add(c);
                 go.removed.Remove(type);
                 if (c is MonoBehaviour mb && !go.asset) behaviours.Add(mb);
-                if (go.placeholder) Fill(c);
+                if (go.placeholder) { Fill(c); Content(c); }
                 init?.Invoke(c);
                 toWake.Add(c);
                 return c;
@@ -352,6 +354,12 @@ namespace UnityEngine
                     }
             }
             finally { fillDepth--; }
+        }
+
+        // the content the user gave a blank prefab carrying that script (the Player's open @prefab), before its Awake
+        internal static void Content(Component c)
+        {
+            foreach (var kv in content) if (kv.Key.IsInstanceOfType(c)) kv.Value(c);
         }
 
         // a widget that a prefab puts on a background of its own (PlaceholderFrame) gets a blank frame "<field>Frame" around it

@@ -58,7 +58,7 @@ namespace UnityEngine
             this.name = name; this.asset = asset;
             tr = new Transform { go = this };
             components.Add(tr);
-            if (!asset) Engine.objects.Add(this);
+            if (!asset) Engine.objects.Add(this); else Engine.assets.Add(this);
         }
 
         public Transform transform => tr;

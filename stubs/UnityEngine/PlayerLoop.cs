@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace UnityEngine
@@ -112,6 +113,8 @@ namespace UnityEngine
 
         // an object of the (not shipped) scene carrying that script with those serialized values;
         // "PARENT/CLASS" puts it under the first active object at PARENT, as the scene would nest it.
+        // With "@prefab" the values are the content of the blank prefabs carrying that script: given in place to those
+        // the game has made, and to each it makes later before its Awake.
         public static GameObject Open(string className, IDictionary<string, string> fields)
         {
             int slash = className.LastIndexOf('/');
@@ -120,9 +123,7 @@ namespace UnityEngine
             className = className.Substring(slash + 1);
             var type = Engine.ProjectType(className, true);
             if (type == null) { Debug.LogError("open: no component class " + className); return null; }
-            var g = new GameObject(className) { placeholder = true };
-            if (parent != null) g.transform.SetParent(parent.transform, false);
-            Engine.Add(g, type, c =>
+            Action<Component> init = c =>
             {
                 if (fields == null) return;
                 foreach (var kv in fields)
@@ -130,12 +131,14 @@ namespace UnityEngine
                     // "@name=N", "@tag=T": the scene object's own name and tag
                     if (kv.Key == "@name") { c.gameObject.name = kv.Value; continue; }
                     if (kv.Key == "@tag") { c.gameObject.tag = kv.Value; continue; }
-                    // "a.b=V": field b of the object that field a refers to (the scene holds its values too)
+                    if (kv.Key == "@prefab") continue;
+                    // "a.b=V": field b of the object that field a refers to (the scene holds its values too); "a.2.b": of its third element
                     object o = c;
                     System.Reflection.FieldInfo f = null;
                     foreach (var part in kv.Key.Split('.'))
                     {
                         if (f != null) o = f.GetValue(o);
+                        if (o is System.Collections.IList l && int.TryParse(part, out int i)) { o = i < l.Count ? l[i] : null; f = null; continue; }
                         f = o?.GetType().GetField(part, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase);
                         if (f == null) break;
                     }
@@ -143,8 +146,21 @@ namespace UnityEngine
                     try { f.SetValue(o, Parse(kv.Value, f.FieldType, ((Component)o).gameObject, f.Name)); }
                     catch (Exception e) { Debug.LogError("open: " + kv.Key + "=" + kv.Value + ": " + e.Message); }
                 }
-            });
-            return g;
+            };
+            if (fields != null && fields.ContainsKey("@prefab"))
+            {
+                Engine.content.TryGetValue(type, out var given);
+                Engine.content[type] = given + init;
+                GameObject made = null;
+                foreach (var g in Engine.assets.ToArray().Concat(Engine.objects.ToArray()))
+                    if (g.placeholder && !g.destroyed)
+                        foreach (var c in g.components.ToArray()) if (!c.destroyed && type.IsInstanceOfType(c)) { init(c); made = made ?? g; }
+                return made;          // null: kept for the prefabs the game makes later
+            }
+            var go = new GameObject(className) { placeholder = true };
+            if (parent != null) go.transform.SetParent(parent.transform, false);
+            Engine.Add(go, type, init);
+            return go;
         }
 
         // VALUE: a number, word or enum name; "a,b,c" for a list or array; for Unity objects the names of
