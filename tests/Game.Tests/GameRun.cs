@@ -28,6 +28,28 @@ public abstract class GameRun : IDisposable
         Wait(0.1f);
     }
 
+    // 预制体的内容（列表元素等）是用户给的，如 Player 的 open CLASS @prefab FIELD=VALUE：在游戏做出这个界面之前给
+    protected static void Prefab(string cls, params string[] fields)
+    {
+        var d = new Dictionary<string, string> { ["@prefab"] = "" };
+        foreach (var f in fields) d[f.Substring(0, f.IndexOf('='))] = f.Substring(f.IndexOf('=') + 1);
+        PlayerLoop.Open(cls, d);
+    }
+
+    // 大厅的回合格子（UIMonkey.huiItems）和小地图的章节格子（UISmallMap.ItemButtons）
+    protected static void GiveMapItems()
+    {
+        Prefab("UIMonkey", "huiItems=2", "huiItems.0.ID=1", "huiItems.1.ID=2");
+        Prefab("UISmallMap", "ItemButtons=7");
+    }
+
+    // 大厅里点回合格子：猴子走过去，打开这一回的小地图
+    protected static void ClickRound(int round)
+    {
+        Click("huiItems" + (round - 1));
+        Wait(2f);
+    }
+
     // 欢迎动画的标签在动画数据里，由宿主发出；然后点击欢迎画面（消息 16）
     protected static void TapWelcome()
     {
