@@ -6,19 +6,13 @@ public class ChapterTests : GameRun
 {
     static int Progress(int chapter) => PlayerPrefs.GetInt(PlayerData.uid + "_MainLineChapter" + chapter);
 
-    static void Post(int id, params object[] param)
-    {
-        UIMgr.Single().postMsg(id, param.Length > 0 ? new List<object>(param) : null);
-        Wait(0.1f);
-    }
-
     static void Trigger(string name, string tag) => Assert.True(PlayerLoop.Trigger(name, tag), "nothing took " + tag + " at " + name);
 
-    // 大厅里点回合（消息 4）、小地图上点章节（消息 5，带地图给它的状态），任务面板选"故事"，下载资源后进入场景
+    // 大厅里点回合格子、小地图上点章节格子，任务面板选"故事"，下载资源后进入场景
     static void EnterChapter(int round, int chapter)
     {
-        Post(4, round);
-        Post(5, chapter, (int)MainLineSmallMap.Instance.GetMainLineSmallInfo(round).Find(i => i.chapterId == chapter).status);
+        ClickRound(round);
+        ClickChapter(chapter);
         Click("storyLineButton");
         Wait(3f);
     }
@@ -28,6 +22,7 @@ public class ChapterTests : GameRun
     void StartInChapter1()
     {
         Start();
+        GiveMapItems();
         TapWelcome();
         EnterChapter1();
     }
@@ -65,6 +60,7 @@ public class ChapterTests : GameRun
     public void EnterChapter_ServerDown_ShowsDownloadErrorThenWelcome()
     {
         Start();
+        GiveMapItems();
         TapWelcome();
         Server.Stop();
         EnterChapter1();
@@ -195,14 +191,14 @@ public class ChapterTests : GameRun
         string accounts = File.ReadAllText(Path.Combine(Data, "server", "accounts.json"));
         Assert.Contains("\"latestCompleteChapter\":\"1\"", accounts);
 
-        // 回地图（消息 18）：第一章已通关，第二章今天不能再玩
+        // 回地图（消息 18）：小地图上第一章已通关（不再带箭头），第二章今天不能再玩
         Click("mapButton");
         Wait(3f);
         Assert.Contains("ShellCount [UILabel]  label \"6\"", Look());
-        var map = MainLineSmallMap.Instance.GetMainLineSmallInfo(1);
-        Assert.Equal(MainLineSmallMapItemStatus.Open, map[0].status);
-        Assert.Equal(MainLineSmallMapItemStatus.Close, map[1].status);
-        Post(5, 2, (int)map[1].status);
+        Assert.Equal(MainLineSmallMapItemStatus.Open, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[0].status);
+        Assert.Null(PlayerLoop.FindActive("UISmallMap(Clone)/ItemButtons0/ArrowObject"));
+        Assert.NotNull(PlayerLoop.FindActive("UISmallMap(Clone)/ItemButtons0"));
+        ClickChapter(2);
         Assert.Contains("今天已经不能再玩了", Look());
         Click("confimBtn");
 
@@ -236,6 +232,7 @@ public class ChapterTests : GameRun
         data["type"] = "2";   // 本测试自己买了课程
         File.WriteAllText(file, accounts.ToJsonString());
         Start();
+        GiveMapItems();
         TapWelcome();
 
         EnterChapter(3, 20);

@@ -39,7 +39,7 @@ public abstract class GameRun : IDisposable
     // 大厅的回合格子（UIMonkey.huiItems）和小地图的章节格子（UISmallMap.ItemButtons）
     protected static void GiveMapItems()
     {
-        Prefab("UIMonkey", "huiItems=2", "huiItems.0.ID=1", "huiItems.1.ID=2");
+        Prefab("UIMonkey", "huiItems=3", "huiItems.0.ID=1", "huiItems.1.ID=2", "huiItems.2.ID=3");
         Prefab("UISmallMap", "ItemButtons=7");
     }
 
@@ -48,6 +48,13 @@ public abstract class GameRun : IDisposable
     {
         Click("huiItems" + (round - 1));
         Wait(2f);
+    }
+
+    // 小地图上点章节格子（每回七章）：它带着 MainLineSmallMap 给它的状态进入
+    protected static void ClickChapter(int chapter)
+    {
+        Click("ItemButtons" + (chapter - 1) % 7);
+        Wait(0.4f);
     }
 
     // 欢迎动画的标签在动画数据里，由宿主发出；然后点击欢迎画面（消息 16）

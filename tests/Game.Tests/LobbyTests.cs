@@ -11,23 +11,14 @@ public class LobbyTests : GameRun
     void EnterAsNewPlayer()
     {
         Start();
+        GiveMapItems();
         TapWelcome();
         Click("rightButton");
         Wait(1f);
         Click("WuKong");
     }
 
-    // post 代替点击预制体列表中的元素 (回合地图格子, 章节格子)
-    static void Post(int id, params object[] param)
-    {
-        UIMgr.Single().postMsg(id, new List<object>(param));
-        Wait(0.5f);
-    }
-
     static S[] Round1() => MainLineSmallMap.Instance.GetMainLineSmallInfo(1).Select(i => i.status).ToArray();
-
-    // 章节格子的点击 (UIChapterItem.HanldeEnterChapterEvent): 章节号和小地图给它的状态
-    static void ClickChapter(int chapter) => Post(5, chapter, (int)Round1()[chapter - 1]);
 
     [Fact]
     public void Introduction_LeadsToChoosingRole_LobbyShowsNameAndIcon_ServerHoldsThem()
@@ -82,9 +73,14 @@ public class LobbyTests : GameRun
     public void RoundMap_OpensWithChapterStates_FirstActiveThenClosedThenLocked()
     {
         EnterAsNewPlayer();
-        Post(4, 1);
-        Assert.Contains("UISmallMap(Clone)", Look());
-        Assert.Equal(new[] { S.Active, S.Close, S.Close, S.Locked, S.Locked, S.Locked, S.Locked }, Round1());
+        ClickRound(1);
+        string screen = Look();
+        Assert.Contains("nomalSprite [UISprite]  sprite Chapter_1_hl", screen);          // 今天的一章：亮，带箭头
+        Assert.NotNull(PlayerLoop.FindActive("ItemButtons0/ArrowObject"));
+        Assert.Contains("nomalSprite [UISprite]  sprite Chapter_2_hide", screen);        // 未到：暗，无锁
+        Assert.Null(PlayerLoop.FindActive("ItemButtons1/LockSprite"));
+        Assert.NotNull(PlayerLoop.FindActive("ItemButtons3/LockSprite"));              // 付费章节：锁
+        Assert.Contains("Number [UILabel]  label \"7\"", screen);
 
         Click("CloseButton");
         Wait(1f);
@@ -95,7 +91,7 @@ public class LobbyTests : GameRun
     public void ChapterGate_FreeChapterGoesToTaskPanelAndLoading()
     {
         EnterAsNewPlayer();
-        Post(4, 1);
+        ClickRound(1);
         ClickChapter(1);
         string screen = Look();
         Assert.DoesNotContain("UISmallMap(Clone)", screen);
@@ -109,20 +105,33 @@ public class LobbyTests : GameRun
         Assert.Equal(1, PlayerData.curPlayChapterIndex);
     }
 
+    // 新账号：第 2 章未到，第 4 章关注公众号，第 5 章邀请（家长验证后），第 6 章付费（家长验证后家长中心）
     [Fact]
     public void ChapterGate_ClosedAndLockedChaptersShowTheirLockAndDoNotOpen()
     {
         EnterAsNewPlayer();
-        Post(4, 1);
+        ClickRound(1);
 
         ClickChapter(2);
         Assert.Contains("需通过前一章才能玩此章节", Look());
         Click("confimBtn");
 
-        ClickChapter(4);    // 关注公众号
+        ClickChapter(4);
         Assert.Contains("UIFollowWeChat(Clone)", Look());
+        Click("buyButton");
+        Wait(0.3f);
+        Assert.DoesNotContain("UIFollowWeChat(Clone)", Look());
+        Click("closeButton");
+        Wait(1f);
 
-        ClickChapter(6);    // 付费: 家长验证后打开家长中心
+        ClickChapter(5);
+        Assert.True(PlayerLoop.Drag("checkFingerMove", new Vector2(0, 400)));
+        Wait(1f);
+        Assert.Contains("UIInviteNumber(Clone)", Look());
+        Click("closeButton");
+        Wait(1f);
+
+        ClickChapter(6);
         Assert.Contains("请付费购买课程", Look());
         Click("confimBtn");
         Assert.True(PlayerLoop.Drag("checkFingerMove", new Vector2(0, 10)));
@@ -146,23 +155,26 @@ public class LobbyTests : GameRun
         PlayerPrefs.SetString(uid + "Time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
         PlayerPrefs.SetInt(uid + "_TodayReadTimes", 1);
 
-        Start();
-        TapWelcome();
-        Post(4, 1);
+        void Restart()
+        {
+            Start();
+            GiveMapItems();
+            TapWelcome();
+            ClickRound(1);
+        }
+        Restart();
         Assert.Equal(new[] { S.Open, S.Close, S.Close }, Round1()[..3]);
         ClickChapter(2);
         Assert.Contains("今天已经不能再玩了,请明天继续", Look());
         Assert.DoesNotContain("UITaskPanel(Clone)", Look());
 
         PlayerPrefs.SetInt(uid + "_ReadCountEveryDay", 2);   // 家长设置每天两章
-        Start();
-        TapWelcome();
+        Restart();
         Assert.Equal(S.Active, Round1()[1]);
 
         PlayerPrefs.SetInt(uid + "_ReadCountEveryDay", 1);
         PlayerPrefs.SetString(uid + "Time", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"));
-        Start();
-        TapWelcome();
+        Restart();
         Assert.Equal(S.Active, Round1()[1]);
         ClickChapter(2);
         Assert.Contains("UITaskPanel(Clone)", Look());
