@@ -135,13 +135,19 @@ namespace UnityEngine
                     // "a.b=V": field b of the object that field a refers to (the scene holds its values too); "a.2.b": of its third element
                     object o = c;
                     System.Reflection.FieldInfo f = null;
+                    bool held = false;
                     foreach (var part in kv.Key.Split('.'))
                     {
                         if (f != null) o = f.GetValue(o);
                         if (o is System.Collections.IList l && int.TryParse(part, out int i)) { o = i < l.Count ? l[i] : null; f = null; continue; }
+                        // "a.0.Animation.Title.UISprite.mSpriteName", "a.5.UISetting", "gameObject.UIDragScrollView": an object's child of that name, or the script it carries
+                        if (o is Component oc && part == "gameObject") { o = oc.gameObject; f = null; continue; }
+                        if (o is GameObject og) { var st = Engine.ProjectType(part, true); o = st != null ? og.GetComponent(st) : og.tr.Child(part, true).go; held = st != null; f = null; continue; }
+                        held = false;
                         f = o?.GetType().GetField(part, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase);
                         if (f == null) break;
                     }
+                    if (held && o != null) continue;          // the object carries that script
                     if (f == null) { Debug.LogError("open: " + className + " has no field " + kv.Key); continue; }
                     try { f.SetValue(o, Parse(kv.Value, f.FieldType, ((Component)o).gameObject, f.Name)); }
                     catch (Exception e) { Debug.LogError("open: " + kv.Key + "=" + kv.Value + ": " + e.Message); }
