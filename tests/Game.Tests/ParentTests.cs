@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Game.Tests;
 
-// 家长页 (UIParentPay): 家长验证后打开; 注销、重置密码、购买、分享、邀请好友、关注公众号
+// 家长页 (UIParentPay): 家长验证后打开; 菜单页签、每回购买、设置、注销、重置密码、购买、分享、邀请好友、关注公众号
 public class ParentTests : GameRun
 {
     static string Chapters() => string.Join(",", MainLineSmallMap.Instance.GetMainLineSmallInfo(1).Select(i => i.status));
@@ -23,9 +23,23 @@ public class ParentTests : GameRun
         Wait(0.5f);
     }
 
-    static void Post(int id, params object[] param)
+    // 家长中心预制体的内容: 左侧按钮（标题图 *_nor）、菜单页签和各面板（设置面板带 UISetting），每回购买项带 UIDragScrollView
+    static void GiveParentPage()
     {
-        UIMgr.Single().postMsg(id, param.ToList());
+        Prefab("UIParentPay", "witchButtons=2", "witchButtons.0.Animation.Title.UISprite.mSpriteName=know1_nor",
+            "witchButtons.1.Animation.Title.UISprite.mSpriteName=know2_nor",
+            "menuButtons=Switch_Button_Buy_Switch_1,Switch_Button_tiyan_Switch_2,Switch_Button_AccountSet_3,Switch_Button_Know_Switch_4,Switch_Button_Know_Switch_5,Switch_setting_Switch_6",
+            "panles=Buy_panel_1,Buy_panel_tiyan_2,AccountSet_panel_3,ParentKnow_panel_4,PayEachTime_panel_5,setting_panel_6", "panles.5.UISetting=");
+        Prefab("UIMapInfoItem", "gameObject.UIDragScrollView=");
+    }
+
+    static bool Shown(string name) => PlayerLoop.FindActive(name) != null;
+
+    // 小地图上第 4 章的格子（新账号: 锁着）
+    void ClickChapterFour()
+    {
+        ClickRound(1);
+        Click("ItemButtons3");
         Wait(1f);
     }
 
@@ -40,6 +54,7 @@ public class ParentTests : GameRun
     void Login()
     {
         Start();
+        GiveParentPage();
         TapWelcome();
         Wait(1f);
     }
@@ -52,7 +67,7 @@ public class ParentTests : GameRun
     }
 
     [Fact]
-    public void ParentPage_OpensPastTheCheck_WithAccountAndConfigTexts()
+    public void ParentPage_OpensPastTheCheck_MenuTabsShowEachModule_PerRoundBuyListUnpaid()
     {
         Login();
         Click("SetButton");
@@ -60,19 +75,30 @@ public class ParentTests : GameRun
         Assert.Contains("UIFamilyControl(Clone)", Look());
         Assert.DoesNotContain("UIParentPay(Clone)", Look());
 
-        Drag("checkFingerMove", 400);
+        Drag("checkFingerMove", 400);       // 消息 25 [0]: 第一个模块
         string screen = Look();
         Assert.DoesNotContain("UIFamilyControl(Clone)", screen);
+        Assert.True(Shown("Buy_panel_1") && !Shown("PayEachTime_panel_5"));
+        Assert.Contains("Title [UISprite]  sprite know1_sel", screen);
         Assert.Contains("userId_Lable [UILabel]  label \"" + PlayerData.uid + "\"", screen);
         Assert.Contains("leftTop_249 [UILabel]  label \"全部课程\"", screen);   // 28, Start 发出
         Assert.Contains("Sprice_249 [UILabel]  label \"￥198\"", screen);
 
-        Post(27, 0);
-        Post(29, 2);
+        Click("Switch_Button_tiyan_Switch_2");
+        Assert.True(Shown("Buy_panel_tiyan_2") && !Shown("Buy_panel_1"));
+        Assert.Contains("Sprice_1 [UILabel]  label \"￥6\"", Look());
+
+        Click("Switch_Button_Know_Switch_5");     // 每回购买: PK 项和各回, 未付费
         screen = Look();
-        Assert.Contains("leftTop [UILabel]  label \"试读课程\"", screen);
-        Assert.Contains("Sprice_1 [UILabel]  label \"￥6\"", screen);
+        Assert.True(Shown("PayEachTime_panel_5") && !Shown("Buy_panel_tiyan_2"));
         Assert.Contains("leftBottom_each [UILabel]  label \"每回七章\"", screen);
+        Assert.Contains("label \"购买(30元)\"", screen);
+        Assert.Contains("label \"免费章节\"", screen);
+        Assert.Contains("label \"购买(18元)\"", screen);
+
+        string log = Logged(() => Click("UIMapInfo(Clone)/mPayBtn"));
+        Assert.Contains("LJSDK.pay 30 RMB x3 (25,): not paid", log);        // PK 项: 商品 25
+        Assert.False(PlayerData.hadPayPK);
     }
 
     [Fact]
@@ -171,9 +197,10 @@ public class ParentTests : GameRun
     public void FollowWeChat_LockedChapterFourOpensPanel_FollowingOpensIt()
     {
         Start();
+        GiveMapItems();
         TapWelcome();
         Assert.StartsWith("Active,Close,Close,Locked", Chapters());
-        Post(5, 4, (int)MainLineSmallMapItemStatus.Locked);          // 小地图上锁的第 4 章
+        ClickChapterFour();
         Assert.Contains("UIFollowWeChat(Clone)", Look());
         Click("weChatButton");
         Wait(1f);
@@ -181,6 +208,28 @@ public class ParentTests : GameRun
         Assert.StartsWith("Active,Close,Close,Close,Locked", Chapters());
         Assert.Contains("UISmallMap(Clone)", Look());
         Assert.DoesNotContain("UIFollowWeChat(Clone)", Look());
+    }
+
+    // 设置页签显示设置面板; 每天几章和背景音乐写入每日锁和 SoundMgr 读的值, 下次打开面板照样显示
+    [Fact]
+    public void Settings_TabShowsPanel_ChaptersADayAndMusicOffAreKept()
+    {
+        OpenParentPage();
+        Assert.Contains("sound sound89", Look());
+        Click("Switch_setting_Switch_6");
+        Assert.True(Shown("setting_panel_6") && !Shown("Buy_panel_1"));
+        Assert.True(Shown("day1Button/Arrow") && Shown("openMusic/Arrow"));     // 默认每天一章, 音乐开
+        Click("day2Button");
+        Click("closeMusic");
+        Assert.Equal(2, LocalDataMgr.Instance.ReadChapterCountEveryDay);
+        Assert.Equal(0, PlayerPrefs.GetInt("playBackMusic"));
+        Assert.DoesNotContain("sound sound89", Look());
+
+        OpenParentPage();
+        Click("Switch_setting_Switch_6");
+        Assert.True(Shown("day2Button/Arrow") && Shown("closeMusic/Arrow"));
+        Assert.False(Shown("day1Button/Arrow") || Shown("openMusic/Arrow"));
+        Assert.DoesNotContain("sound sound89", Look());
     }
 
     [Fact]
@@ -192,11 +241,16 @@ public class ParentTests : GameRun
         for (int i = 0; i < 3; i++)
         {
             SetAccount("", "", 0);                                   // 新设备: 首次点击注册新账号
-            Login();
+            Start();
+            Prefab("UIInviteNumber", "exchangeCodeButton=InputeInviteNumber");   // 提交按钮: 代码按预制体里的名字认它
+            TapWelcome();
+            Wait(1f);
             Click("copyButton");
             Drag("checkFingerMove", 400);
             Assert.Contains("UIInviteNumber(Clone)", Look());
-            Post(32, inviter);
+            Assert.True(PlayerLoop.Type("uiInput", inviter));             // 邀请人的邀请码
+            Click("InputeInviteNumber");
+            Wait(1f);
             Assert.Contains("填写成功!", Look());
             Assert.Contains("hadInvitedByOther [", Look());
         }
@@ -204,9 +258,10 @@ public class ParentTests : GameRun
 
         SetAccount(inviter, pwd, 1);
         Start();
+        GiveMapItems();
         TapWelcome();
         Assert.StartsWith("Active,Close,Close,Locked,Locked", Chapters());
-        Post(5, 4, (int)MainLineSmallMapItemStatus.Locked);
+        ClickChapterFour();
         Click("weChatButton");
         Wait(1f);
         Assert.StartsWith("Active,Close,Close,Close,Close,Locked", Chapters());
