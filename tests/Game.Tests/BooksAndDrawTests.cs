@@ -13,33 +13,44 @@ public class BooksAndDrawTests : GameRun
         Wait(1f);   // 大厅按钮的碰撞体 1 秒后才打开
     }
 
-    // 书架上的绘本图标 storysSmallIcon 是预制体的列表内容（空白占位没有），点它是直接调用、不是消息：
-    // 书架打开，看的是书架背后各本绘本的锁
     static Book.StoryStatus BookOne => BooksManager.dictStoryBooks["1"].status;
 
+    // 书架预制体的内容: 返回按钮（代码按名字 "Back" 认它）和绘本图标（按绘本 Id 命名）; 点图标直接读那本书
     [Fact]
-    public void StoryBook_ShelfOpensFromLobby_BookLockedUntilChapterOne()
+    public void StoryBook_ShelfFromLobby_BookOneTurnsPages_BackButtonsReturn()
     {
         BooksManager.dictStoryBooks.Clear();    // 新进程
         Start();
+        Prefab("UIBookShelf", "backBtn=Back", "storysSmallIcon=1,2");
         ToLobby();
         Click("reXueMonkeyButton");
         Wait(0.5f);
         Assert.Contains("UIBookShelf(Clone)", Look());
-        Assert.Equal(Book.StoryStatus.Locked, BookOne);         // 未付费、未学完第一章
+        Assert.Equal(Book.StoryStatus.Locked, BookOne);         // 锁着: 代码点开时不看它（PrepareRead 不读 status）
 
-        // 服务器上的进度：学完第一章（第一章的绘本是 1）
-        string accounts = ServerFile("accounts.json");
-        File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("\"latestCompleteChapter\":\"0\"", "\"latestCompleteChapter\":\"1\""));
-        BooksManager.dictStoryBooks.Clear();
-        Start();
-        ToLobby();
-        Assert.Equal(Book.StoryStatus.Open, BookOne);
+        Click("1");
+        Assert.Contains("Story1_Page0(Clone) [UIStorysPage, AudioSource]", Look());
+        Assert.DoesNotContain("UIBookShelf(Clone)", Look());
+        Click("NextBtn");
+        Click("NextBtn");
+        Assert.Contains("Story1_Page2(Clone)", Look());
+        Assert.Contains("label \"2 / 3\"", Look());
+        Click("PreBtn");
+        Assert.Contains("Story1_Page1(Clone)", Look());
+        Assert.Equal(1, PlayerPrefs.GetInt(PlayerData.uid + "Storys1"));     // 书签
+
+        Click("BackBtn");
+        Assert.Contains("UIBookShelf(Clone)", Look());
+        Assert.DoesNotContain("UIStorys(Clone)", Look());
+        Click("Back");
+        Wait(0.5f);
+        Assert.Contains("UILobby(Clone)", Look());
+        Assert.DoesNotContain("UIBookShelf(Clone)", Look());
     }
 
-    // 全部档位（curPayID 2、10、≥24）打开所有绘本；只买了章节（12：前两章）的账号仍按学完的章节
+    // 锁按学完的章节（第一章的绘本是 1）和付费档位解开: 全部档位（curPayID 2、10、≥24）开所有绘本, 只买了章节（12）的不开
     [Fact]
-    public void StoryBook_AllBooksTierOpensIt_ChapterPurchaseDoesNot()
+    public void StoryBook_Locks_OpenByChapterDoneOrAllBooksTier_NotByChapterPurchase()
     {
         BooksManager.dictStoryBooks.Clear();
         Start();
@@ -52,6 +63,14 @@ public class BooksAndDrawTests : GameRun
         Assert.Equal(Book.StoryStatus.Locked, BookOne);
 
         Server.RecordPayment(uid, 2);
+        BooksManager.dictStoryBooks.Clear();
+        Start();
+        ToLobby();
+        Assert.Equal(Book.StoryStatus.Open, BookOne);
+
+        Server.RecordPayment(uid, 12);
+        string accounts = ServerFile("accounts.json");          // 服务器上的进度：学完第一章
+        File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("\"latestCompleteChapter\":\"0\"", "\"latestCompleteChapter\":\"1\""));
         BooksManager.dictStoryBooks.Clear();
         Start();
         ToLobby();
