@@ -132,6 +132,8 @@ namespace UnityEngine
                     if (kv.Key == "@name") { c.gameObject.name = kv.Value; continue; }
                     if (kv.Key == "@tag") { c.gameObject.tag = kv.Value; continue; }
                     if (kv.Key == "@prefab") continue;
+                    // "@inactive=a,b/c": parts of the prefab that it holds hidden
+                    if (kv.Key == "@inactive") { foreach (var p in kv.Value.Split(',')) Part(c.gameObject, p).SetActive(false); continue; }
                     // "a.b=V": field b of the object that field a refers to (the scene holds its values too); "a.2.b": of its third element
                     object o = c;
                     System.Reflection.FieldInfo f = null;
@@ -177,19 +179,27 @@ namespace UnityEngine
             {
                 var et = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];
                 var parts = s.Length == 0 ? new string[0] : s.Split(',');
-                if (typeof(Object).IsAssignableFrom(et) && parts.Length == 1 && int.TryParse(parts[0], out int n))
+                string under = s.Substring(0, s.LastIndexOf('/') + 1);   // "a/N": the N children under the prefab's part a
+                if (typeof(Object).IsAssignableFrom(et) && parts.Length == 1 && int.TryParse(parts[0].Substring(under.Length), out int n))
                 {
                     parts = new string[n];
-                    for (int i = 0; i < n; i++) parts[i] = field + i;
+                    for (int i = 0; i < n; i++) parts[i] = under + field + i;
                 }
                 var arr = Array.CreateInstance(et, parts.Length);
                 for (int i = 0; i < parts.Length; i++) arr.SetValue(Parse(parts[i].Trim(), et, g, field), i);
                 return t.IsArray ? arr : Activator.CreateInstance(t, arr);
             }
-            if (t == typeof(GameObject) || t == typeof(Object)) return g.tr.Child(s, true).go;   // an Object field of a scene script: a prefab
-            if (typeof(Component).IsAssignableFrom(t)) return g.tr.Child(s, true).go.GetComponent(t);
+            if (t == typeof(GameObject) || t == typeof(Object)) return Part(g, s);   // an Object field of a scene script: a prefab
+            if (typeof(Component).IsAssignableFrom(t)) return Part(g, s).GetComponent(t);
             if (typeof(Object).IsAssignableFrom(t)) return Assets.Make(t, s);
             return t.IsEnum ? Enum.Parse(t, s, true) : Engine.Convert(s, t);
+        }
+
+        // "a/b": the blank child b of the blank child a (made where missing)
+        static GameObject Part(GameObject g, string path)
+        {
+            foreach (var p in path.Split('/')) g = g.tr.Child(p, true).go;
+            return g;
         }
     }
 }
