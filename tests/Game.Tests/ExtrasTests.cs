@@ -131,21 +131,70 @@ public class ExtrasTests : GameRun
 
     static bool Focused(string button) => PlayerLoop.FindActive(button + "/UICornerBorder(Clone)") != null;
 
-    [Fact]
-    public void TV_RemoteKeysMoveTheFocusBorderAndPressButtons()
+    // 电视: 第一次进大厅有游戏介绍；第二次启动直接是大厅
+    void StartTVAgain()
     {
         Start("TV_Set_Platform");
-        TapWelcome();                       // 第一次进大厅有游戏介绍；第二次直接是大厅
+        TapWelcome();
         Start("TV_Set_Platform");
+    }
+
+    // 欢迎画面的焦点在角色上，遥控器确认键点它
+    static void RemoteOnWelcome()
+    {
         foreach (var tag in new[] { "MoveEnd", "EnableBoxCollider", "CanClick" }) Trigger("boneAnimation", tag);
         Wait(0.5f);
         Assert.True(Focused("CanClick"));
-        Key(KeyCode.Return);                // 遥控器确认键：点欢迎画面的角色
+        Key(KeyCode.Return);
         Wait(3f);
         Assert.Contains("UILobby(Clone)", Look());
+    }
+
+    [Fact]
+    public void TV_RemoteKeysMoveOverTheLobbyListsAndMessageBox_OKEntersTheChapterInFocus()
+    {
+        StartTVAgain();
+        // 大厅的焦点列表是预制体内容: buttons 是大厅自己的按钮, mapItems 是电视地图面板 (预制体里隐藏, Awake 打开) 上的章节格子
+        Prefab("UILobby", "buttons=SetButton,iconButton", "@inactive=mTVMap", "mapItems=mTVMap/7", "mDragObj=UIDrageMapMonitor");
+        Prefab("UIMessageBox", "mButtons=confimBtn,cancelBtn");
+        RemoteOnWelcome();
+        Assert.NotNull(PlayerLoop.FindActive("mapItems6/LockSprite"));     // 小地图算的: 新账号第 7 章锁着, 第 2 章没锁
+        Assert.Null(PlayerLoop.FindActive("mapItems1/LockSprite"));
+        Key(KeyCode.RightArrow);
+        Key(KeyCode.RightArrow);
+        Key(KeyCode.LeftArrow);
+        Assert.True(Focused("mapItems0"));
+        Key(KeyCode.DownArrow);
+        Assert.True(Focused("iconButton"));
+
+        Key(KeyCode.Escape);                // 大厅里的返回键: 问是否离开游戏
+        Assert.Contains("是否要离开游戏!", Look());
+        Key(KeyCode.RightArrow);
+        Assert.True(Focused("cancelBtn"));
+        Key(KeyCode.Return);
+        Assert.DoesNotContain("UIMessageBox(Clone)", Look());
+
+        // 确认键按下后要再按两次键才又起作用 (KeyboardMgr.isOk)
+        Key(KeyCode.LeftArrow);             // 第 7 章, 新账号锁着: 猴子走过去, 不进
+        Key(KeyCode.Return);
+        Wait(3f);
+        Assert.DoesNotContain("UITaskPanel(Clone)", Look());
+        Key(KeyCode.RightArrow);
+        Key(KeyCode.RightArrow);
+        Key(KeyCode.LeftArrow);
+        Key(KeyCode.Return);                // 第 1 章: 猴子走过去, 打开章节入口
+        Wait(3f);
+        Assert.Contains("UITaskPanel(Clone)", Look());
+    }
+
+    [Fact]
+    public void TV_RemoteKeysMoveOverTheExitBoxAndPressItsButton()
+    {
+        StartTVAgain();
+        RemoteOnWelcome();
         Assert.Equal(1f, Time.timeScale);
 
-        // 大厅的焦点列表 buttons 是预制体内容（空白占位没有）；组词场景里返回键打开的退出框用它自己的两个按钮
+        // 组词场景里返回键打开的退出框用它自己的两个按钮
         Open("CombineWords");
         Open("CombineWords/CombineWordsOption");
         Key(KeyCode.Escape);
