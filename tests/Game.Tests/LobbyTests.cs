@@ -20,14 +20,30 @@ public class LobbyTests : GameRun
 
     static S[] Round1() => MainLineSmallMap.Instance.GetMainLineSmallInfo(1).Select(i => i.status).ToArray();
 
+    static bool Shown(string name) => PlayerLoop.FindActive(name) != null;
+
     [Fact]
-    public void Introduction_LeadsToChoosingRole_LobbyShowsNameAndIcon_ServerHoldsThem()
+    public void Introduction_PagesTurn_LastLeadsToChoosingRole_LobbyShowsNameAndIcon_ServerHoldsThem()
     {
         Start();
+        Prefab("UIGameIntroduce", "PageList=3");           // 介绍的三页是预制体内容
         TapWelcome();
-        Assert.Contains("UIGameIntroduce(Clone)", Look());
+        Assert.True(Shown("PageList0"));
+        Assert.False(Shown("PageList1"));
+        Assert.False(Shown("leftButton"));
 
         Click("rightButton");
+        Assert.False(Shown("PageList0"));
+        Assert.True(Shown("PageList1"));
+        Click("leftButton");
+        Assert.True(Shown("PageList0"));
+        Assert.False(Shown("leftButton"));
+        Click("rightButton");
+        Click("rightButton");
+        Assert.True(Shown("PageList2"));
+        Assert.Contains("UIGameIntroduce(Clone)", Look());
+
+        Click("rightButton");                               // 最后一页再翻: 淡出, 去选卡
         Wait(1f);
         string screen = Look();
         Assert.DoesNotContain("UIGameIntroduce(Clone)", screen);
