@@ -54,6 +54,51 @@ public class LoginTests : GameRun
         Assert.Contains(second, Accounts);
     }
 
+    // 家长页（设置按钮, 手指滑过验证）的注销按钮
+    static void Logout()
+    {
+        Wait(1f);                                   // 大厅按钮在大厅打开 1 秒后才接受点击
+        Click("SetButton");
+        Wait(0.5f);
+        Assert.True(PlayerLoop.Drag("checkFingerMove", new Vector2(0, 400)));
+        Wait(0.5f);
+        Click("logoutButton");
+        Wait(1f);
+    }
+
+    [Fact]
+    public void AfterLogout_TypedPasswordLogsIn_WrongOneShowsError_AutoLoginTakesTheLastAccount()
+    {
+        Start();
+        // 两个按钮在 UILogin 预制体的 buttons 列表里; 点击时 SetColliderBox 把按钮图片名的 _nor 换成 _sel
+        Prefab("UILogin", "buttons=Login_Button,AutoLogin_Button",
+            "buttons.0.Animation.Sprite.UISprite.mSpriteName=login_nor", "buttons.1.Animation.Sprite.UISprite.mSpriteName=autologin_nor");
+        TapWelcome();
+        string account = PlayerPrefs.GetString("AccountUserName");
+        Logout();
+        Assert.Contains("accountInput [UIInput]  input \"" + account + "\"", Look());
+        Assert.Equal(0, PlayerPrefs.GetInt("IsLogIn"));
+
+        Assert.True(PlayerLoop.Type("passwordInput", "999999"));
+        Click("Login_Button");
+        Wait(1f);
+        Assert.Contains("密码错误", Look());
+        Assert.Contains("Sprite [UISprite]  sprite login_sel", Look());
+        Click("confimBtn");
+        Assert.True(PlayerLoop.Type("passwordInput", "123321"));
+        Click("Login_Button");
+        Wait(2f);
+        Assert.Contains("UILobby(Clone)", Look());
+        Assert.Equal(1, PlayerPrefs.GetInt("IsLogIn"));
+
+        Logout();
+        Click("AutoLogin_Button");                   // 登录步骤记着的账号再登录, 不注册新账号
+        Wait(2f);
+        Assert.Contains("UILobby(Clone)", Look());
+        Assert.Equal(account, PlayerPrefs.GetString("AccountUserName"));
+        Assert.Contains("\"Next\":" + (long.Parse(account) + 1) + ",", Accounts);
+    }
+
     [Fact]
     public void ServerDown_NetworkErrorBoxRetriesOnceServerIsBack()
     {
