@@ -61,10 +61,11 @@ namespace UnityEngine
         public static GameObject FindActive(string nameOrPath) => string.IsNullOrEmpty(nameOrPath) ? null : Engine.FindActive(nameOrPath);
 
         // the first active object: its OnClick (NGUI's UIEventListener calls onClick) and OnMouseDown; a disabled collider blocks it.
+        // Where no object has that name, the first active label showing that text (the word the user taps).
         // True when something took the click.
         public static bool Click(string nameOrPath)
         {
-            var g = FindActive(nameOrPath);
+            var g = FindActive(nameOrPath) ?? Labelled(nameOrPath);
             if (g == null) return false;
             bool hasCollider = false, enabledCollider = false;
             foreach (var c in g.components)
@@ -76,6 +77,14 @@ namespace UnityEngine
             if (hasCollider && !enabledCollider) return false;
             bool any = Engine.Send(g, "OnClick", null, false, SendMessageOptions.DontRequireReceiver);
             return Engine.Send(g, "OnMouseDown", null, false, SendMessageOptions.DontRequireReceiver) || any;
+        }
+
+        static GameObject Labelled(string text)
+        {
+            foreach (var r in Engine.Roots())
+                foreach (var g in Engine.Tree(r))
+                    if (g.activeInHierarchy && g.components.Exists(c => !c.destroyed && c is UILabel l && l.text == text)) return g;
+            return null;
         }
 
         public static bool Type(string nameOrPath, string text)
