@@ -148,6 +148,8 @@ namespace UnityEngine
                     {
                         if (f != null) o = f.GetValue(o);
                         if (o is System.Collections.IList l && int.TryParse(part, out int i)) { o = i < l.Count ? l[i] : null; f = null; continue; }
+                        // "a.2.SCRIPT.b": field b of the script SCRIPT on the object element 2 is (a blank one gets it, as GetComponent does)
+                        if (o is GameObject og && Engine.ProjectType(part) is System.Type st) { o = og.GetComponent(st); f = null; continue; }
                         f = o?.GetType().GetField(part, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase);
                         if (f == null) break;
                     }
