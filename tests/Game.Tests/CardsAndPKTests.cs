@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Text.Json.Nodes;
 using UnityEngine;
 
@@ -23,133 +24,219 @@ public class CardsAndPKTests : GameRun
         File.WriteAllText(AccountsFile, root.ToJsonString());
     }
 
-    // 空白预制体的列表是空的: 用到其中元素的代码抛出异常，宿主像 Unity 一样记下它接着运行
-    static void Host(Action a)
+    // 汉字PK的预制体内容：每回地图的七个关卡格子；对战界面的标题特效两侧、第二波的两个妖魔、六个英雄位（名为1..6，头像以位号为名）
+    static void GivePKContent()
     {
-        try { a(); } catch (ArgumentOutOfRangeException e) { Debug.LogException(e); }
+        Prefab("UIPKSmallMap", "ItemButtons=7");
+        Prefab("UILostCity", new[] { "mTitleEffect=2", "mSecondEnemies=2", "mHeros=1,2,3,4,5,6" }
+            .Concat(Enumerable.Range(1, 6).Select(i => "mHeros." + (i - 1) + ".UIHeroItem.mHeroSprite=" + i)).ToArray());
     }
 
-    // 新账号，引导战已打过（游戏在 PlayerPrefs 里记下）；服务器上的进度如给出的；重新启动后进 PK 地图
-    void ToPKMapAfterGuide(params string[] account)
+    // 关卡格子在屏幕上的样子：激活的有箭头，开启的亮，关闭的暗，锁定的暗且有锁
+    static string Shown(int level)
     {
-        Start();
-        ToLobby();
-        SetAccount(account);
-        PlayerPrefs.SetInt(PlayerPrefs.GetString("AccountUserName") + "NeedGuidePK", 0);
-        Start();
-        ToLobby();
-        Click("LostCityButton");
-        Wait(1f);
-    }
-
-    static void Post(int id, params object[] param)
-    {
-        Host(() => UIMgr.Single().postMsg(id, new List<object>(param)));
-        Wait(0.5f);
+        string item = "UIPKMap(Clone)/mUIGrid/0/ItemButtons" + (level - 1);
+        if (PlayerLoop.FindActive(item + "/ArrowObject") != null) return "Active";
+        if (PlayerLoop.FindActive(item + "/LockSprite") != null) return "Locked";
+        return PlayerLoop.FindActive(item + "/nomalSprite").GetComponent<UISprite>().spriteName.EndsWith("_hl") ? "Open" : "Close";
     }
 
     static int Children(string path) => PlayerLoop.FindActive(path).transform.childCount;
 
-    // 点 PK 地图的一关（post 36 代替 UIPKSmallMap 的关卡按钮）；要下载资源时，下载完再 post 36 代替加载界面的确认按钮
+    static string Levels() => string.Join(" ", Enumerable.Range(1, 7).Select(Shown));
+
+    // 点地图上的一关；要下载题库时，下载完点加载界面的确认按钮
     static void PlayLevel(int level)
     {
-        Post(36, level, (int)MainLineSmallMap.Instance.GetPKLevelInfo(1)[level - 1].status);
+        Click("ItemButtons" + (level - 1));
+        Wait(0.5f);
         if (PlayerLoop.FindActive("UILoading(Clone)") == null) return;
         Wait(3f);
-        Post(36, level, (int)MainLineSmallMap.Instance.GetPKLevelInfo(1)[level - 1].status);
+        Click("confimBtn");
+        Wait(0.5f);
+    }
+
+    static readonly FieldInfo Correct = typeof(UIOptionItem).GetField("mCorrect", BindingFlags.NonPublic | BindingFlags.Instance)!;
+    UIOptionItem answered;
+
+    // 等下一题出现，点屏幕上对的或错的那个选项（它的字）；结算界面出现时返回 false
+    bool Answer(bool right)
+    {
+        for (int i = 0; i < 100; i++, Wait(0.2f))
+        {
+            if (PlayerLoop.FindActive("UIPKResult(Clone)") != null) return false;
+            var options = PlayerLoop.FindActive("UIMatch(Clone)/mGrid").GetComponentsInChildren<UIOptionItem>();
+            if (options.Length == 0 || options.Contains(answered)) continue;
+            answered = options.First(o => (o.mContent == (string)Correct.GetValue(o)) == right);
+            Wait(0.1f);     // 选项的 Start 接上点击
+            Click(answered.mContent);
+            return true;
+        }
+        Assert.Fail("no question came");
+        return false;
     }
 
     [Fact]
-    public void CardBag_EmptyOnNewAccount_ChapterCardsOracleAndRoleCardsAfterChapterOne_CardOpensDetail()
+    public void CardBags_TabsSwitchWordOracleAndRoleCards_CloseButtonsClose()
     {
         Start();
         ToLobby();
-        Click("oldMonkeyButton");
-        Wait(0.5f);
-        Assert.Equal(0, Children("UICardWord(Clone)/grid"));
-        Post(13, 16);       // 甲骨文页签
-        Assert.Equal(0, Children("UICardWord(Clone)/grid"));
-        Click("girlButton");
-        Wait(0.5f);
-        Assert.Equal(0, Children("UICardPerson(Clone)/grid"));
-
         SetAccount("latestCompleteChapter", "1", "renCard", "2,1");
         Start();
+        Prefab("UICardWord", "mButtons=7");
+        Prefab("UICardPerson", "mButtons=6");
         ToLobby();
+
         Click("oldMonkeyButton");
         Wait(0.5f);
         Assert.Equal(6, Children("UICardWord(Clone)/grid"));
-        Click("UICardWord(Clone)/grid/石");
-        Wait(0.2f);
-        string look = Look();
-        Assert.Contains("UICardDes(Clone)", look);
-        Assert.Contains("label \"石头\"", look);
-
-        Post(13, 16);
+        Click("UICardWord(Clone)/mButtons6");       // 甲骨文
+        Wait(0.5f);
         Assert.Equal(1, Children("UICardWord(Clone)/grid"));
         Assert.Contains("label \"wáng\"", Look());
+        Click("UICardWord(Clone)/mButtons1");       // 全部字卡
+        Wait(0.5f);
+        Assert.Equal(6, Children("UICardWord(Clone)/grid"));
+        Click("UICardWord(Clone)/mButtons0");       // 关闭
+        Wait(1f);
+        Assert.DoesNotContain("UICardWord(Clone)", Look());
 
         Click("girlButton");
         Wait(0.5f);
-        Click("UICardPerson(Clone)/grid/老猴");
-        Wait(0.2f);
-        Assert.Contains("UIPersonDetailCard(Clone)", Look());
-        Assert.Contains("label \"猴群长老\"", Look());
+        Assert.NotNull(PlayerLoop.FindActive("UICardPerson(Clone)/grid/老猴"));
+        Click("UICardPerson(Clone)/mButtons2");     // 石猴一类: 没有
+        Wait(0.5f);
+        Assert.Equal(0, Children("UICardPerson(Clone)/grid"));
+        Click("UICardPerson(Clone)/mButtons3");     // 老猴一类
+        Wait(0.5f);
+        Assert.NotNull(PlayerLoop.FindActive("UICardPerson(Clone)/grid/老猴"));
+        Click("UICardPerson(Clone)/mButtons0");
+        Wait(1.5f);
+        Assert.DoesNotContain("UICardPerson(Clone)", Look());
     }
 
-    // 对战界面 UIMatch 的标题特效两侧 mTitleEffect、英雄位 mHeros 是预制体的列表内容（空白占位没有），
-    // 场地动画结束时出题前就用到它们：对战止于开场
-    [Fact]
-    public void HanziPK_MapOpensFromLobby_LevelOneOpensTheBattle()
+    // 服务器关掉新手引导（系统配置 IsNeedGuidePK），账号的主线和PK进度如给出的；重新启动后进 PK 地图
+    void ToPKMapWithoutGuide(params string[] account)
     {
-        ToPKMapAfterGuide("latestCompleteChapter", "2");
-        Assert.Contains("UIPKMap(Clone)", Look());
-        Assert.Equal(MainLineSmallMapItemStatus.Active, MainLineSmallMap.Instance.GetPKLevelInfo(1)[0].status);
-        PlayLevel(1);
-        Assert.Contains("UIMatch(Clone)", Look());
-        Assert.DoesNotContain("UIPKMap(Clone)", Look());
-    }
-
-    [Fact]
-    public void NewPlayerGuide_StepsOnLobbyAndPKMap_GuideBattleOpensWithoutClose()
-    {
+        Directory.CreateDirectory(Path.Combine(Data, "server"));
+        using (var s = new StreamReader(typeof(GameServer.Server).Assembly.GetManifestResourceStream("readSysConfigXML.xml")!))
+            File.WriteAllText(Path.Combine(Data, "server", "readSysConfigXML.xml"), s.ReadToEnd().Replace("<IsNeedGuidePK show=\"1\"/>", "<IsNeedGuidePK show=\"0\"/>"));
         Start();
         ToLobby();
-        var guide = (CEtClientGuide)CClientApp.get().EntityMgr.findFirstEntity(_eEtType.EtGuide);
-        Assert.Equal(3, guide.mGuideQueue.Count);
-        Click("rightButton");   // 介绍页之后选角色卡，然后大厅的引导
-        Wait(1f);
-        Click("WuKong");
-        Wait(0.5f);
-        Assert.Equal(2, guide.mGuideQueue.Count);                  // a: 大厅
-
+        SetAccount(account);
+        Start();
+        GivePKContent();
+        ToLobby();
         Click("LostCityButton");
         Wait(1f);
-        Assert.Equal(1, guide.mGuideQueue.Count);                  // b: PK 地图
-        Assert.Equal(MainLineSmallMapItemStatus.Active, MainLineSmallMap.Instance.GetPKLevelInfo(1)[0].status);
-
-        PlayLevel(1);      // 引导战: 还没完成主线章节也能打第1关，不能关闭
-        Assert.Contains("mCloseBtn (inactive)", Look());
     }
 
     [Fact]
-    public void PKGates_MainLineChapter_PreviousLevel_PaywallPromptsPayAndDoesNotStart()
+    public void PKMap_LevelStatesFollowProgress_GatesForMainLinePreviousLevelAndPayment()
     {
-        ToPKMapAfterGuide("latestCompleteChapter", "5", "lan_stages_complete", "2");
-
+        ToPKMapWithoutGuide("latestCompleteChapter", "5", "lan_stages_complete", "2");
+        Assert.Equal("Open Open Close Locked Locked Locked Locked", Levels());
+        Assert.Null(PlayerLoop.FindActive("UIPKMap(Clone)/mUIGrid/0/mGuide"));
         PlayLevel(6);
         Assert.Contains("需要通过主线的当前章节才能玩此章节", Look());
         Click("confimBtn");
         PlayLevel(4);
         Assert.Contains("需通过前一章才能玩此章节", Look());
         Click("confimBtn");
-        PlayLevel(3);      // PKPayChapterID 3: 未付费
+        PlayLevel(3);      // PKPayChapterID 3, 未付费
         Assert.Contains("汉字pk需要付费30元", Look());
-        Assert.DoesNotContain("UIMatch(Clone)", Look());
         Click("confimBtn");
         Wait(0.5f);
         Assert.Contains("UIFamilyControl(Clone)", Look());
         Assert.DoesNotContain("UIPKMap(Clone)", Look());
         Assert.DoesNotContain("UIMatch(Clone)", Look());
+    }
+
+    [Fact]
+    public void HanziPK_GuideBattleThenLevelOne_AnswersHurtEnemyOrHeroes_ResultExpUploaded_NextLevelRefusedSameDay()
+    {
+        Start();
+        GivePKContent();
+        ToLobby();
+        var guide = (CEtClientGuide)CClientApp.get().EntityMgr.findFirstEntity(_eEtType.EtGuide);
+        Click("rightButton");   // 介绍页之后选角色卡，然后大厅的引导
+        Wait(1f);
+        Click("WuKong");
+        Wait(0.5f);
+        Click("LostCityButton");
+        Wait(1f);
+        Assert.Single(guide.mGuideQueue);                           // a 大厅, b PK地图
+        Assert.Equal("Active Close Close Locked Locked Locked Locked", Levels());
+        Assert.NotNull(PlayerLoop.FindActive("UIPKMap(Clone)/mUIGrid/0/mGuide"));
+
+        PlayLevel(1);      // 引导战: 还没完成主线章节也能打第1关，不能关闭
+        Assert.Null(PlayerLoop.FindActive("UIMatch(Clone)/mCloseBtn"));
+        Answer(false);
+        Wait(3f);
+        Assert.Contains("mHeroHP [UISprite]  fill 0.95", Look());
+        Assert.DoesNotContain("mEnemyHP [UISprite]  fill", Look());
+        Answer(true);
+        Wait(3.5f);
+        Assert.Contains("mEnemyHP [UISprite]  fill 0.7\n", Look());      // 30 血的妖魔掉 8 血: 每帧 0.05 降到 0.7
+        while (Answer(true)) { }
+        Wait(1f);
+        string look = Look();
+        Assert.Contains("mFightHui [UILabel]  label \"3\"", look);   // 第三波: 妖王
+        Assert.Matches("mSecondEnemies1 \\[UISprite.*sprite XiaoYao_", look);   // 第二波的两个小妖
+        Assert.Contains("mEnemy [UISprite, TweenAlpha(off)]  sprite HunShiMoWang", look);
+        Assert.Contains("AddExpLable [UILabel]  label \"0\"", look);
+        Assert.Empty(guide.mGuideQueue);                            // c 结算
+        Click("UIPKResult(Clone)/mCloseBtn");
+        Wait(1f);
+        Assert.DoesNotContain("UIPKResult(Clone)", Look());
+
+        SetAccount("latestCompleteChapter", "2");
+        Start();
+        GivePKContent();
+        ToLobby();
+        Click("LostCityButton");
+        Wait(1f);
+        Assert.Equal("Active Close Close Locked Locked Locked Locked", Levels());
+        PlayLevel(1);
+        Assert.NotNull(PlayerLoop.FindActive("UIMatch(Clone)/mCloseBtn"));
+        answered = null;
+        while (Answer(true)) { }
+        Wait(3f);
+        look = Look();
+        Assert.Contains("AddExpLable [UILabel]  label \"100\"", look);
+        Assert.Contains("mGrade [UILabel]  label \"1\"", look);
+        string accounts = File.ReadAllText(AccountsFile);
+        Assert.Contains("\"lan_stages_complete\":\"1\"", accounts);
+        Assert.Contains("\"points\":\"100\"", accounts);
+
+        Click("UIPKResult(Clone)/mCloseBtn");
+        Wait(1f);
+        Assert.Equal("Open Close Close Locked Locked Locked Locked", Levels());   // 今天已打过新的一关: 第2关不激活
+        PlayLevel(2);
+        Assert.Contains("今天已经不能再玩了", Look());
+        Assert.DoesNotContain("UIMatch(Clone)", Look());
+    }
+
+    // 第1关打过、第2关的对战里第二个英雄位可以解锁：点它的头像（消息46）选背包里的英雄（消息47），英雄位换上他，六神装备上传
+    [Fact]
+    public void HanziPK_SecondHeroSlotOpensAtLevelTwo_PicksAHeroFromTheBag()
+    {
+        ToPKMapWithoutGuide("latestCompleteChapter", "2", "lan_stages_complete", "1", "bagHeros", "2,1,0,0");   // 背包里有猪八戒
+        Assert.Equal("Open Active Close Locked Locked Locked Locked", Levels());
+        PlayLevel(2);
+        Assert.NotNull(PlayerLoop.FindActive("UIMatch(Clone)/2/mCanOpen"));
+        Assert.Null(PlayerLoop.FindActive("UIMatch(Clone)/3/mCanOpen"));
+        Click("UIMatch(Clone)/3/3");
+        Assert.Contains("该英雄卡槽尚未解锁", Look());
+        Click("confimBtn");
+
+        Click("UIMatch(Clone)/2/2");
+        Wait(0.5f);
+        Assert.Contains("mHeroName [UILabel]  label \"猪八戒\"", Look());
+        Click("UISelectHero(Clone)/mUIGrid/UIHeroItem(Clone)/mHeroSprite");
+        Wait(0.5f);
+        Assert.DoesNotContain("UISelectHero(Clone)", Look());
+        Assert.Contains("2 [UISprite, UIEventListener]  sprite Hero_2", Look());
+        Assert.Contains("\"sixHeros\":\"1,1,1,0;2,1,1,1\"", File.ReadAllText(AccountsFile));
     }
 }
