@@ -7,13 +7,15 @@ public class MiniGameTests : GameRun
 {
     static string Progress(int chapter) => PlayerData.uid + "_MainLineChapter" + chapter;
 
-    // 新账号从大厅进入第 1 章（章节入口的消息 5：第 1 章，状态 Active；任务面板的故事按钮），SceneManager 载入第一个场景
+    // 新账号从大厅进入第 1 章（回合格子、章节格子，任务面板的故事按钮），SceneManager 载入第一个场景
     void EnterChapter1()
     {
         Start();
+        GiveMapItems();
         TapWelcome();
         Click("closeButton");
-        UIMgr.Single().postMsg(5, new List<object> { 1, (int)MainLineSmallMapItemStatus.Active });
+        ClickRound(1);
+        ClickChapter(1);
         Click("storyLineButton");
         Wait(5f);
         Assert.Equal("Chapter1_1_1", Application.loadedLevelName);
