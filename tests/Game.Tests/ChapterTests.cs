@@ -44,6 +44,7 @@ public class ChapterTests : GameRun
         Wait(3f);
     }
 
+    // 下载章节资源时的加载界面，第一个场景到了就关掉
     [Fact]
     public void EnterChapter1_LoadsBundlesAndFirstSceneWithUISence()
     {
@@ -52,6 +53,7 @@ public class ChapterTests : GameRun
         string screen = Look();
         Assert.Contains("scene \"Chapter1_1_1\"", screen);
         Assert.Contains("UISence(Clone) [UISence]", screen);
+        Assert.DoesNotContain("UILoading(Clone)", screen);
         Assert.Contains("sound sound87", screen);
         Assert.Equal(0, Progress(1));
     }

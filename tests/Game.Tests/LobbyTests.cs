@@ -116,7 +116,7 @@ public class LobbyTests : GameRun
         Click("storyLineButton");
         Wait(1f);
         screen = Look();
-        Assert.Contains("UILoading(Clone)", screen);
+        Assert.Contains("scene \"Chapter1_1_1\"", screen);     // 加载完就是第一个场景
         Assert.DoesNotContain("UILobby(Clone)", screen);
         Assert.Equal(1, PlayerData.curPlayChapterIndex);
     }

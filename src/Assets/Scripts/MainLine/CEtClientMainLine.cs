@@ -408,6 +408,7 @@ public class CEtClientMainLine : CEntity
         if (ClientGlobalData.playerState == PlayerState.Screen_Focus)
         {
 
+            DestroyUILoading();
             CClientApp.get().SoundMgr.Stop(_eSoundLayer.Background);
             CClientApp.get().SoundMgr.Stop(_eSoundLayer.LayerNormal);
 
