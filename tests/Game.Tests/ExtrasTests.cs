@@ -34,20 +34,30 @@ public class ExtrasTests : GameRun
         return (right, wrong);
     }
 
-    // 第一章已玩到场景表第 N+1 个
-    void StartInChapter1At(int progress)
+    // 新账号从大厅进第一章（回合格子、章节格子、任务面板的故事按钮），放完前 N 个场景（场景的 ChapterMgr 放到 MoveEndOver）
+    void PlayChapter1To(int scenes)
     {
         Start();
+        GiveMapItems();
         TapWelcome();
-        PlayerData.curPlayChapterIndex = 1;
-        PlayerPrefs.SetInt(Progress, progress);
+        ClickRound(1);
+        ClickChapter(1);
+        Click("storyLineButton");
+        Wait(3f);
+        for (int i = 0; i < scenes; i++)
+        {
+            Open("ChapterMgr", "CurChapterID=1", "boneAnimations=1");
+            Trigger("boneAnimations0", "MoveEndOver");
+            Wait(0.5f);
+        }
     }
 
+    // 组词界面的题目字、问号、题目动画是预制体内容（open UICombineWords @prefab），对错号预制体里是藏着的；占位动画片段长 1 秒
     [Fact]
-    public void CombineWords_WrongAndRightAnswers_ThenNextScene()
+    public void CombineWords_QuestionLabelsShowTheWords_MarksAndAnimationsFollowWrongAndRightCards_ThenNextScene()
     {
-        StartInChapter1At(9);               // 组词
-
+        PlayChapter1To(9);                  // 组词
+        Prefab("UICombineWords", "@inactive=right,wrong", "questionWords=6", "questionMarks=3", "questionAnim=3", "questionAnim.0.clip=Question1", "questionAnim.1.clip=Question2", "questionAnim.2.clip=Question3");
         Open("CombineWords");
         Open("CombineWords/CombineWordsOption");
         Open("CombineWords/CombineWordsQuestion");
@@ -55,19 +65,41 @@ public class ExtrasTests : GameRun
         var game = PlayerLoop.FindActive("CombineWords").GetComponent<CombineWords>();
         Assert.Equal(6, game.listWord.Count);
 
+        // 第二个词：一个字显示，要选的那个字藏在问号下
+        var word = game.listWord[1];
+        int hidden = word.combineWordIsLeft == "1" ? 2 : 3;
+        Trigger("CombineWordsQuestion", "Question01");
+        string screen = Look();
+        Assert.Contains("questionWords" + (hidden ^ 1) + " [UILabel]  label \"" + (hidden == 2 ? word.combineWord2 : word.combineWord1) + "\"", screen);
+        Assert.Contains("questionWords" + hidden + " (inactive)", screen);
+        Assert.Contains("questionAnim0 [Animation]  animation Question1", screen);
+
         for (int q = 0; q < 6; q++)
         {
             if (q == 3) Trigger("CombineWordsQuestion", "Question02");
             if (q > 0) Trigger("CombineWordsOption", "OptionEnd");
             var (right, wrong) = DealCards(game);
-            if (q == 0)
+            if (q == 1)
             {
                 Click(wrong);
-                Assert.Equal(0, game.curIndex);
-                Assert.Contains("bones Fail", Look());
+                screen = Look();
+                Assert.Contains("bones Fail", screen);
+                Assert.Contains("wrong [UISprite]", screen);
+                Assert.Contains("right (inactive)", screen);
+                Wait(1f);                   // 叉号半秒后收起
             }
             Click(right);
             Assert.Equal(q + 1, game.curIndex);
+            if (q == 1)
+            {
+                screen = Look();            // 对号，藏着的字显出来，问号收起；结果动画放完，下一题的动画开始
+                Assert.Contains("right [UISprite]", screen);
+                Assert.Contains("wrong (inactive)", screen);
+                Assert.Contains("questionWords" + hidden + " [UILabel]  label \"" + word.name + "\"", screen);
+                Assert.Contains("questionMarks1 (inactive)", screen);
+                Trigger("CombineWordsResult", "SuccessEnd");
+                Assert.Contains("questionAnim1 [Animation]  animation Question2", Look());
+            }
         }
         Assert.Contains("bones Success", Look());
         Click("nextBtn");
@@ -76,18 +108,34 @@ public class ExtrasTests : GameRun
         Assert.DoesNotContain("UICombineWords(Clone)", Look());
     }
 
+    // 测测家长的选项字是预制体内容（open UITestingParent @prefab labOptions=3），对错号预制体里是藏着的
     [Fact]
-    public void TestingParent_WrongAnswerFails_RightAnswerSucceeds()
+    public void TestingParent_OptionsShowTheWords_WrongFails_RightGoesOnToCredit()
     {
-        StartInChapter1At(10);              // 测测家长，章节的最后一个场景
+        PlayChapter1To(10);                 // 测测家长，章节的最后一个场景
+        Prefab("UITestingParent", "@inactive=right,wrong", "labOptions=3");
         Open("TestingParent");
         Trigger("TestingParent", "Start1Today");
         Click("Start1Today");
         foreach (var tag in new[] { "ChooseOption1", "ChooseOption2", "ChooseOption3" }) Trigger("TestingParent", tag);
-        Click("ChooseOption2");     // 选项 王,山,水：山 错
-        Assert.Contains("bones Fail", Look());
+        string screen = Look();
+        Assert.Contains("labOptions0 [UILabel]  label \"王\"", screen);
+        Assert.Contains("labOptions1 [UILabel]  label \"山\"", screen);
+        Assert.Contains("labOptions2 [UILabel]  label \"水\"", screen);
+        Click("ChooseOption2");             // 山 错
+        screen = Look();
+        Assert.Contains("bones Fail", screen);
+        Assert.Contains("wrong [UISprite]", screen);
+        Assert.Contains("right (inactive)", screen);
         Click("ChooseOption1");
-        Assert.Contains("bones Success", Look());
+        screen = Look();
+        Assert.Contains("bones Success", screen);
+        Assert.Contains("right [UISprite]", screen);
+        Click("nextBtn");
+        Wait(0.5f);
+        Assert.Equal("Credit", Application.loadedLevelName);
+        Assert.Equal(0, PlayerPrefs.GetInt(Progress));
+        Assert.Contains("UISence(Clone)", Look());
     }
 
     // 第一章今天已读完一次：下次登录时每日锁按"每天几章"决定第二章开不开
