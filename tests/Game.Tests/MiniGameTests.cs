@@ -390,4 +390,30 @@ public class MiniGameTests : GameRun
         Assert.Equal("Chapter8_game_2", Application.loadedLevelName);
         Assert.Equal(2, PlayerPrefs.GetInt(Progress(8)));
     }
+
+    // 没有说话骨骼的单人对话（第八、十七章）：说话的气泡是预制体内容（open UISinglePersonSpeak @prefab list=名字），
+    // 按说话人的名字找到气泡，显示这句话，故事暂停；说完点遮罩，故事继续
+    [Fact]
+    public void SingleSpeech_Chapters8And17_TheSpeakersBubbleShowsTheSpeech_MaskGoesOn()
+    {
+        EnterAt(8, 0);
+        Prefab("UISinglePersonSpeak", "list=Monkey");
+        Open("ChapterMgr", "CurChapterID=8", "boneAnimations=1");
+        Assert.True(PlayerLoop.Trigger("boneAnimations0", "WuKongSpeak"));
+        Wait(2f);
+        string screen = Look();
+        Assert.Contains("say [UILabel]  label \"师父，我来保护你去西天取经！\"", screen);
+        Assert.Contains("bones #0 paused", screen);
+        Click("mask");
+        screen = Look();
+        Assert.DoesNotContain("UISinglePersonSpeak(Clone)", screen);
+        Assert.Contains("bones #0 playing", screen);
+
+        EnterAt(17, 0);
+        Prefab("UISinglePersonSpeak", "list=XiaoBai,WuKongXiaoBai");
+        Open("ChapterMgr", "CurChapterID=17", "boneAnimations=1");
+        Assert.True(PlayerLoop.Trigger("boneAnimations0", "WuKongXiaoBaiSpeak"));
+        Wait(2f);
+        Assert.Matches("XiaoBai \\(inactive\\)\\n\\s+WuKongXiaoBai\\n(.*\\n)*\\s+say \\[UILabel\\]  label \"小白龙，你在这里等着，我去看看。\"", Look());
+    }
 }
