@@ -221,22 +221,7 @@ public class ChapterTests : GameRun
     [Fact]
     public void PaidChapter20_TwoPersonSpeechThenSpeakFinishedClickWord()
     {
-        string server = Path.Combine(Data, "server");
-        Directory.CreateDirectory(server);
-        using var shipped = new StreamReader(typeof(GameServer.Server).Assembly.GetManifestResourceStream("AssetBundleConfig.xml")!);
-        File.WriteAllText(Path.Combine(server, "AssetBundleConfig.xml"), shipped.ReadToEnd().Replace("ThePayOpenChapter=\"7\"", "ThePayOpenChapter=\"20\""));
-        Start();
-        TapWelcome();
-        string file = Path.Combine(server, "accounts.json");
-        var accounts = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(file))!;
-        var data = accounts["Accounts"]![PlayerData.uid]!["Data"]!;
-        data["latestCompleteChapter"] = "19";
-        data["type"] = "2";   // 本测试自己买了课程
-        File.WriteAllText(file, accounts.ToJsonString());
-        Start();
-        GiveMapItems();
-        TapWelcome();
-
+        PaidAccountBefore(20);
         EnterChapter(3, 20);
         Assert.Contains("scene \"Chapter20_1_1\"", Look());
         Assert.NotNull(PlayerLoop.Open("ChapterMgr", new Dictionary<string, string> { ["CurChapterID"] = "20", ["boneAnimations"] = "1" }));

@@ -57,6 +57,24 @@ public abstract class GameRun : IDisposable
         Wait(0.4f);
     }
 
+    // 买了全部课程（测试自己录入的一笔支付）、服务器上学完了 chapter 前一章的账号，服务器开放到第二十章：
+    // 重新登录后 chapter 是地图上今天的新章
+    protected void PaidAccountBefore(int chapter)
+    {
+        string server = Path.Combine(Data, "server");
+        Directory.CreateDirectory(server);
+        using var shipped = new StreamReader(typeof(GameServer.Server).Assembly.GetManifestResourceStream("AssetBundleConfig.xml")!);
+        File.WriteAllText(Path.Combine(server, "AssetBundleConfig.xml"), shipped.ReadToEnd().Replace("ThePayOpenChapter=\"7\"", "ThePayOpenChapter=\"20\""));
+        Start();
+        TapWelcome();
+        Server.RecordPayment(PlayerData.uid, 2);
+        string file = Path.Combine(server, "accounts.json");
+        File.WriteAllText(file, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), "\"latestCompleteChapter\":\"\\d+\"", "\"latestCompleteChapter\":\"" + (chapter - 1) + "\""));
+        Start();
+        GiveMapItems();
+        TapWelcome();
+    }
+
     // 欢迎动画的标签在动画数据里，由宿主发出；然后点击欢迎画面（消息 16）
     protected static void TapWelcome()
     {

@@ -21,15 +21,16 @@ public class MiniGameTests : GameRun
         Assert.Equal("Chapter1_1_1", Application.loadedLevelName);
     }
 
-    // 付费章节：地图入口（ChapterTests）之后的那一步：当前章节与它的对白表，存档停在第 scene 个场景，SceneManager 载入它
+    // 付费章节：付了费、学到前一章的账号从地图进入，本机存档停在第 scene 个场景（"欢迎回来"里继续）
     void EnterAt(int chapter, int scene)
     {
-        Start();
-        TapWelcome();
-        PlayerData.curPlayChapterIndex = chapter;
-        CClientApp.get().GameDataManager.LoadDataDialogData(chapter);
+        PaidAccountBefore(chapter);
         PlayerPrefs.SetInt(Progress(chapter), scene);
-        SceneManager.Instance.LoadMainLineFirstScene(true);
+        ClickRound((chapter - 1) / 7 + 1);
+        ClickChapter(chapter);
+        Click("storyLineButton");
+        Wait(3f);
+        PlayerLoop.Click("continueBtn");     // 今天的新章才问"欢迎回来"，复习的章直接接着存档
         Wait(1f);
     }
 
@@ -110,8 +111,9 @@ public class MiniGameTests : GameRun
     public void PickTheHanzi_TVRemote_FocusAnOptionAndPressIt()
     {
         Start("TV_Set_Platform");
+        Prefab("UILobby", "@inactive=mTVMap", "mapItems=mTVMap/7");    // 电视地图上的章节格子（预制体内容）
         TapWelcome();
-        UIMgr.Single().postMsg(5, new List<object> { 1, (int)MainLineSmallMapItemStatus.Active });
+        Click("mapItems0");
         Click("storyLineButton");
         Wait(5f);
         Open("chapter1_game_1");
