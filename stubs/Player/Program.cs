@@ -77,13 +77,6 @@ public static class Program
                 var delta = new Vector2(float.Parse(Arg(2), CultureInfo.InvariantCulture), float.Parse(Arg(3), CultureInfo.InvariantCulture));
                 Say(PlayerLoop.Drag(Arg(1), delta), "dragged " + w[1], "nothing took the press at " + w[1]);
                 break;
-            case "post":
-                // stands for a click on an element of a list that a prefab would fill (blank placeholders have none)
-                var param = new List<object>();
-                for (int i = 2; i < w.Count; i++) param.Add(int.TryParse(w[i], out int n) ? n : (object)w[i]);
-                UIMgr.Single().postMsg(int.Parse(Arg(1)), param.Count > 0 ? param : null);
-                Console.WriteLine("[player] posted " + w[1]);
-                break;
             case "open":
                 var fields = new Dictionary<string, string>();
                 for (int i = 2; i < w.Count; i++)
@@ -96,7 +89,7 @@ public static class Program
                 else Say(opened != null, "opened " + w[1], "can't open " + w[1]);
                 break;
             default:
-                Console.WriteLine("[player] commands: look | click NAME | type NAME TEXT | key KEYCODE | trigger NAME TAG | drag NAME DX DY | post ID [PARAM ...] | wait SECONDS | open CLASS [FIELD=VALUE ...] | quit");
+                Console.WriteLine("[player] commands: look | click NAME | type NAME TEXT | key KEYCODE | trigger NAME TAG | drag NAME DX DY | wait SECONDS | open CLASS [FIELD=VALUE ...] | quit");
                 return;
         }
         PlayerLoop.Run(0.1f, Step);

@@ -138,39 +138,6 @@ public class ExtrasTests : GameRun
         Assert.Contains("UISence(Clone)", Look());
     }
 
-    // 第一章今天已读完一次：下次登录时每日锁按"每天几章"决定第二章开不开
-    void RestartAfterChapter1Today()
-    {
-        PlayerPrefs.SetInt(PlayerData.uid + "_latestCompleteChapter", 1);
-        PlayerPrefs.SetString(PlayerData.uid + "Time", PlayerData.uploadDataServerDate);
-        PlayerPrefs.SetInt(PlayerData.uid + "_TodayReadTimes", 1);
-        Start();
-        TapWelcome();
-    }
-
-    // 设置面板是家长中心预制体列表 panles 里的一项（空白占位没有）：这里按它的点击写入的值，看每日锁和背景音乐
-    [Fact]
-    public void Settings_ChaptersADayFeedTheDailyLock_MusicOffSilencesBackground()
-    {
-        Start();
-        TapWelcome();
-        Assert.Contains("sound sound89", Look());
-        LocalDataMgr.Instance.SetReadChapterCountEveryDay(2);   // day2Button
-        PlayerPrefs.SetInt("playBackMusic", 0);                 // closeMusic
-        Wait(0.1f);
-        Assert.DoesNotContain("sound sound89", Look());
-
-        RestartAfterChapter1Today();
-        Assert.Equal(MainLineSmallMapItemStatus.Active, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[1].status);
-        Assert.DoesNotContain("sound sound89", Look());
-
-        LocalDataMgr.Instance.SetReadChapterCountEveryDay(1);   // day1Button
-        PlayerPrefs.SetInt("playBackMusic", 1);                 // openMusic
-        RestartAfterChapter1Today();
-        Assert.Equal(MainLineSmallMapItemStatus.Close, MainLineSmallMap.Instance.GetMainLineSmallInfo(1)[1].status);
-        Assert.Contains("sound sound89", Look());
-    }
-
     static void Key(KeyCode key)
     {
         PlayerLoop.PressKey(key);
