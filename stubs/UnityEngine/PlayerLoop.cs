@@ -153,7 +153,7 @@ namespace UnityEngine
                         if (o is System.Collections.IList l && int.TryParse(part, out int i)) { o = i < l.Count ? l[i] : null; f = null; continue; }
                         // "a.0.Animation.Title.UISprite.mSpriteName", "a.5.UISetting", "gameObject.UIDragScrollView": an object's child of that name, or the script it carries
                         if (o is Component oc && part == "gameObject") { o = oc.gameObject; f = null; continue; }
-                        if (o is GameObject og) { var st = Engine.ProjectType(part, true); o = st != null ? og.GetComponent(st) : og.tr.Child(part, true).go; held = st != null; f = null; continue; }
+                        if (o is GameObject og) { var st = Engine.ProjectType(part, true); o = st != null ? og.GetComponent(st) : Part(og, part); held = st != null; f = null; continue; }
                         held = false;
                         f = o?.GetType().GetField(part, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase);
                         if (f == null) break;
