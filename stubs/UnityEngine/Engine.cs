@@ -348,13 +348,19 @@ namespace UnityEngine
                         else if (!deep) continue;
                         else if (ft == typeof(GameObject)) v = c.go.tr.Child(f.Name, true).go;
                         else if (ft == typeof(Transform)) v = c.go.tr.Child(f.Name, true);
-                        else if (typeof(Component).IsAssignableFrom(ft)) { v = Ancestor(c.go.tr._parent, ft); if (v == null && Concrete(ft) != null) v = Frame(c.go.tr, f.Name, ft).Child(f.Name, true).go.GetComponent(ft); }
+                        else if (typeof(Component).IsAssignableFrom(ft)) { v = Ancestor(c.go.tr._parent, ft); if (v == null && Concrete(ft) != null && !(c.go.asset && Script(ft) && !content.ContainsKey(ft))) v = Frame(c.go.tr, f.Name, ft).Child(f.Name, true).go.GetComponent(ft); }
                         else if (typeof(Object).IsAssignableFrom(ft)) v = Assets.Make(ft, f.Name);
                         if (v != null) f.SetValue(c, v);
                     }
             }
             finally { fillDepth--; }
         }
+
+        // a project script (Unity keeps each in a file of its name under the sources): a blank prefab holds one
+        // beyond its own only where the user gave it, its part or that script's content (open @prefab)
+        static HashSet<string> scripts;
+        static bool Script(Type t) => (scripts ??= new HashSet<string>(System.Linq.Enumerable.Select(System.IO.Directory.EnumerateFiles(
+            System.IO.Path.GetDirectoryName(Application.dataPath), "*.cs", System.IO.SearchOption.AllDirectories), System.IO.Path.GetFileNameWithoutExtension))).Contains(t.Name);
 
         // the content the user gave a blank prefab carrying that script (the Player's open @prefab), before its Awake
         internal static void Content(Component c)

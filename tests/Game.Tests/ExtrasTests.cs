@@ -115,6 +115,9 @@ public class ExtrasTests : GameRun
         PlayChapter1To(10);                 // 测测家长，章节的最后一个场景
         Prefab("UITestingParent", "@inactive=right,wrong", "labOptions=3");
         Open("TestingParent");
+        // 场景自己的 TestingParent 放动画：空白预制体不带另一个
+        string Bones() => Look().Split('\n').Single(l => l.StartsWith("  TestingParent ["));
+        Assert.Contains("bones Start1", Bones());
         Trigger("TestingParent", "Start1Today");
         Click("Start1Today");
         foreach (var tag in new[] { "ChooseOption1", "ChooseOption2", "ChooseOption3" }) Trigger("TestingParent", tag);
@@ -124,12 +127,12 @@ public class ExtrasTests : GameRun
         Assert.Contains("labOptions2 [UILabel]  label \"水\"", screen);
         Click("ChooseOption2");             // 山 错
         screen = Look();
-        Assert.Contains("bones Fail", screen);
+        Assert.Contains("bones Fail", Bones());
         Assert.Contains("wrong [UISprite]", screen);
         Assert.Contains("right (inactive)", screen);
         Click("ChooseOption1");
         screen = Look();
-        Assert.Contains("bones Success", screen);
+        Assert.Contains("bones Success", Bones());
         Assert.Contains("right [UISprite]", screen);
         Click("nextBtn");
         Wait(0.5f);

@@ -16,6 +16,9 @@ public abstract class GameRun : IDisposable
         PlayerData.hadPayPK = false;
         BagData.release();
         Server = Program.Boot(Data, platform);
+        // 大厅的猴子和家长验证的手势区是它们预制体里的脚本（README 的第一段 open 行）
+        Prefab("UIMonkey");
+        Prefab("UIFamilyControl", "checkFingerMove=checkFingerMove");
         Wait(1f);
     }
 
