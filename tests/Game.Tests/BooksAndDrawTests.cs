@@ -38,6 +38,12 @@ public class BooksAndDrawTests : GameRun
         Click("PreBtn");
         Assert.Contains("Story1_Page1(Clone)", Look());
         Assert.Equal(1, PlayerPrefs.GetInt(PlayerData.uid + "Storys1"));     // 书签
+        Click("NextBtn");
+        Click("NextBtn");                   // 片尾是绘本自己的，不是章节的结算
+        string screen = Look();
+        Assert.Contains("StoryCredit(Clone) [UIStorysPage", screen);
+        Assert.DoesNotContain("UICredit(Clone)", screen);
+        Assert.DoesNotContain("UIToday(Clone)", screen);
 
         Click("BackBtn");
         Assert.Contains("UIBookShelf(Clone)", Look());

@@ -28,9 +28,9 @@ public class ChapterTests : GameRun
     }
 
     // 场景的 ChapterMgr 放完最后一段（标签 MoveEndOver）：进入下一个场景
-    static void EndScene()
+    static void EndScene(int chapter = 1)
     {
-        Assert.NotNull(PlayerLoop.Open("ChapterMgr", new Dictionary<string, string> { ["CurChapterID"] = "1", ["boneAnimations"] = "1" }));
+        Assert.NotNull(PlayerLoop.Open("ChapterMgr", new Dictionary<string, string> { ["CurChapterID"] = chapter.ToString(), ["boneAnimations"] = "1" }));
         Wait(0.1f);
         Trigger("boneAnimations0", "MoveEndOver");
         Wait(0.5f);
@@ -167,23 +167,7 @@ public class ChapterTests : GameRun
         Assert.Contains("scene \"Credit\"", Look());
         Assert.Equal(0, Progress(1));
 
-        // 片尾：抽角色卡（消息 14），翻开一张，收卡（消息 15）后出结果
-        Assert.NotNull(PlayerLoop.Open("Credit", null));
-        Wait(0.5f);
-        foreach (var tag in new[] { "Click1", "Click2", "Click3" }) Trigger("SelectRoleAnim", tag);
-        Click("Click2");
-        Trigger("SelectRoleAnim", "MoveEnd");
-        Wait(0.5f);
-        Assert.Contains("scene \"Credit_2\"", Look());
-        Assert.NotNull(PlayerLoop.Open("Credit_ShouKa", null));
-        Wait(0.5f);
-        Trigger("CollectionAnim", "ShowDone");
-        Click("Credit_ShouKa");
-        Trigger("CollectionAnim", "ShowKaPosition");
-        Wait(1f);
-        Trigger("CollectionAnim", "CollectDone");
-        Wait(2f);
-
+        DrawRoleCardToResult();
         Assert.Contains("UIToday(Clone) [UIResult]", Look());
         Assert.Equal(6, BagData.dictZiCard.Count);
         string role = BagData.cachedLotteryRoleId;
@@ -215,6 +199,47 @@ public class ChapterTests : GameRun
         Assert.Contains("roleCard (inactive)", screen);   // 没有抽卡
         Assert.Equal(6, BagData.dictZiCard.Count);
         Assert.Equal(roleCards, PlayerPrefs.GetString(PlayerData.uid + "_roleCard"));
+    }
+
+    // 片尾：抽角色卡（消息 14），翻开一张，收卡（消息 15）后出结果
+    static void DrawRoleCardToResult()
+    {
+        Assert.NotNull(PlayerLoop.Open("Credit", null));
+        Wait(0.5f);
+        foreach (var tag in new[] { "Click1", "Click2", "Click3" }) Trigger("SelectRoleAnim", tag);
+        Click("Click2");
+        Trigger("SelectRoleAnim", "MoveEnd");
+        Wait(0.5f);
+        Assert.Contains("scene \"Credit_2\"", Look());
+        Assert.NotNull(PlayerLoop.Open("Credit_ShouKa", null));
+        Wait(0.5f);
+        Trigger("CollectionAnim", "ShowDone");
+        Click("Credit_ShouKa");
+        Trigger("CollectionAnim", "ShowKaPosition");
+        Wait(1f);
+        Trigger("CollectionAnim", "CollectDone");
+        Wait(2f);
+    }
+
+    // 第一章学完、家长设了每天两章：第二章从地图进，片尾同样抽角色卡再出结果
+    [Fact]
+    public void Chapter2_AfterChapter1WithTwoADay_EndsInRoleCardDrawAndResult()
+    {
+        StartInChapter1();
+        PlayerPrefs.SetInt(PlayerData.uid + "_ReadCountEveryDay", 2);   // 家长设置每天两章
+        for (int i = 0; i < 11; i++) EndScene();
+        DrawRoleCardToResult();
+        Click("mapButton");
+        Wait(3f);
+        ClickChapter(2);
+        Click("storyLineButton");
+        Wait(3f);
+        Assert.Contains("scene \"Chapter2_1_1\"", Look());
+        EndScene(2);
+        EndScene(2);
+        DrawRoleCardToResult();             // 抽卡时第二章的角色卡表
+        Assert.Contains("UIToday(Clone) [UIResult]", Look());
+        Assert.Equal(2, PlayerPrefs.GetInt(PlayerData.uid + "_latestCompleteChapter"));
     }
 
     // 第二十章（已付费、已通到第十九章的账号；服务器已开放到第二十章）：两人对话，对话后点字
