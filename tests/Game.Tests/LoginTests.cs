@@ -29,6 +29,22 @@ public class LoginTests : GameRun
         Assert.Contains("\"Next\":" + (long.Parse(account) + 1) + ",", Accounts);
     }
 
+    // 渠道登陆（替身总是拒绝）：每次再点欢迎画面都重新向渠道登陆，再次"登陆失败"
+    [Fact]
+    public void ChannelSignInRefused_EachTapAsksItAgain()
+    {
+        Start("Android_Platform");
+        for (int tap = 0; tap < 2; tap++)
+        {
+            if (tap == 0) TapWelcome();
+            else { Click("WelcomViewAnimationController(Clone)"); Wait(2f); }
+            Assert.Contains("登陆失败", Look());
+            Click("confimBtn");
+            Assert.DoesNotContain("登陆失败", Look());
+        }
+        Assert.DoesNotContain("UILobby(Clone)", Look());
+    }
+
     [Fact]
     public void WrongStoredPassword_ShowsServerError_ThenRegisterOnUILoginLogsIn()
     {

@@ -23,9 +23,12 @@ public class CEntityMgr
 	// 同一次 init 中请求的实体成批创建：先全部构造并 Create()，再依次 init()，
 	// 这样兄弟实体在 init 中能互相找到；创建期间发出的消息在这批 init 全部结束后再投递。
 	// 每种类型只有一个存活实体（都用 findFirstEntity 查找）：挂在 EtApp 下或无父的实体
-	// 不随玩家注销，再次登陆时不重复创建
+	// 不随玩家注销，再次登陆时不重复创建。创建之外（点击、消息）再请求的类型换掉存活的那个：
+	// 渠道登陆被拒后再点欢迎画面，重新登陆
 	public void askCreateEntity(_eEtType type)
 	{
+		if (!mCreating && findFirstEntity(type) != null)
+			findFirstEntity(type).askDestroy();
 		mCreateQueue.Add((short)type);
 		if (mCreating)
 			return;
