@@ -121,13 +121,13 @@ namespace UnityEngine
         }
 
         // an object of the (not shipped) scene carrying that script with those serialized values;
-        // "PARENT/CLASS" puts it under the first active object at PARENT, as the scene would nest it.
+        // "PARENT/CLASS" puts it under the first active object at PARENT, as the scene would nest it (a blank one where none is).
         // With "@prefab" the values are the content of the blank prefabs carrying that script: given in place to those
         // the game has made, and to each it makes later before its Awake.
         public static GameObject Open(string className, IDictionary<string, string> fields)
         {
             int slash = className.LastIndexOf('/');
-            var parent = slash < 0 ? null : FindActive(className.Substring(0, slash));
+            var parent = slash < 0 ? null : GameObject.Find(className.Substring(0, slash));
             if (slash >= 0 && parent == null) { Debug.LogError("open: no active object " + className.Substring(0, slash)); return null; }
             className = className.Substring(slash + 1);
             var type = Engine.ProjectType(className, true);

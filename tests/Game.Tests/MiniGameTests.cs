@@ -323,11 +323,15 @@ public class MiniGameTests : GameRun
     public void JumpToTheCave_Chapter1_HearTheWordJumpSixStones()
     {
         EnterChapter1();
+        var console = Console.Out;
+        var log = new StringWriter();
+        Console.SetOut(log);
+        // 场景里：重播键 Audio 不带 Option 标签（它的碰撞体自己管），六个字是 Option，挂在一个父物体下（点中时它晃动）
         Open("Chapter1LevelElem", "@name=Stones", "iStoneNum=6");
-        Open("Chapter1LevelOption", "@name=Audio", "@tag=Option", "iCurIndex=music");
+        Open("Chapter1LevelOption", "@name=Audio", "iCurIndex=music");
         var words = new[] { "Shan", "Shi", "Ri", "Yue", "Tu", "shui" };
         foreach (var w in words)
-            Open("Chapter1LevelOption", "@name=" + w, "@tag=Option", "iCurIndex=" + w);
+            Open("Words/Chapter1LevelOption", "@name=" + w, "@tag=Option", "iCurIndex=" + w);
         Wait(6f);   // 提示语后放第一个字
         Assert.Contains("UiProgressTips(Clone) [UILabel]  label \"1/6\"", Look());
         string heard = Heard("Audio");   // 重播
@@ -350,7 +354,9 @@ public class MiniGameTests : GameRun
                 Assert.True(PlayerLoop.Trigger("MonkeyAnimation", tag));
             Wait(0.5f);
         }
+        Console.SetOut(console);
         Assert.True(sawFail);
+        Assert.DoesNotContain("Exception:", log.ToString());
         Assert.True(PlayerLoop.Trigger("MonkeyAnimation", "GameOver"));
         Wait(0.1f);
         string end = Look();
