@@ -206,6 +206,32 @@ public class ExtrasTests : GameRun
     }
 
     [Fact]
+    public void TV_RemoteKeysMoveOverTheInfoPanelsButtons_OKOnCloseClosesIt()
+    {
+        StartTVAgain();
+        Prefab("UILobby", "buttons=SetButton,iconButton", "@inactive=mTVMap", "mapItems=mTVMap/7", "mDragObj=UIDrageMapMonitor");
+        // 信息面板的焦点列表是预制体内容: 面板上的按钮 (字段的部件)
+        Prefab("UIPlayerInfo", "buttons=changeIconButton,RoleCardButton,WordCardButton,clearCacheBtn,closeButton");
+        RemoteOnWelcome();
+        Key(KeyCode.DownArrow);
+        Key(KeyCode.UpArrow);
+        Key(KeyCode.DownArrow);
+        Assert.True(Focused("iconButton"));
+        Key(KeyCode.Return);                // 头像: 打开信息面板
+        Wait(0.5f);
+        Assert.Contains("UIPlayerInfo(Clone) [UIPlayerInfo]", Look());
+        Key(KeyCode.RightArrow);
+        Assert.True(Focused("UIPlayerInfo(Clone)/RoleCardButton"));
+        Key(KeyCode.LeftArrow);
+        Key(KeyCode.LeftArrow);
+        Assert.True(Focused("UIPlayerInfo(Clone)/closeButton"));
+        Key(KeyCode.Return);                // 关闭 (0.2 秒后)
+        Wait(0.5f);
+        Assert.DoesNotContain("UIPlayerInfo(Clone)", Look());
+        Assert.Contains("UILobby(Clone)", Look());
+    }
+
+    [Fact]
     public void TV_RemoteKeysMoveOverTheExitBoxAndPressItsButton()
     {
         StartTVAgain();
