@@ -359,7 +359,7 @@ namespace UnityEngine
         // a project script (Unity keeps each in a file of its name under the sources): a blank prefab holds one
         // beyond its own only where the user gave it, its part or that script's content (open @prefab)
         static HashSet<string> scripts;
-        static bool Script(Type t) => (scripts ??= new HashSet<string>(System.Linq.Enumerable.Select(System.IO.Directory.EnumerateFiles(
+        internal static bool Script(Type t) => (scripts ??= new HashSet<string>(System.Linq.Enumerable.Select(System.IO.Directory.EnumerateFiles(
             System.IO.Path.GetDirectoryName(Application.dataPath), "*.cs", System.IO.SearchOption.AllDirectories), System.IO.Path.GetFileNameWithoutExtension))).Contains(t.Name);
 
         // the content the user gave a blank prefab carrying that script (the Player's open @prefab), before its Awake

@@ -79,9 +79,11 @@ namespace UnityEngine
             if (!placeholder || destroyed) return null;
             var t = Engine.Concrete(type);
             // a blank prefab holds no other script: not an instance named after its script (that script's prefab),
-            // nor a button the code listens to (a plain button); the code's probes for one find none
+            // nor a button the code listens to (a plain button), nor an instance holding a project script already
+            // (UIToday's UIResult: KeyboardMgr's probe for a UIExit); the code's probes for one find none
             if (t != null && typeof(MonoBehaviour).IsAssignableFrom(t) && t.Namespace == null && components.Exists(c => !c.destroyed
-                && (c is UIEventListener || name.EndsWith("(Clone)") && c.GetType().Name == name.Substring(0, name.Length - 7)))) return null;
+                && (c is UIEventListener || name.EndsWith("(Clone)") && (c.GetType().Name == name.Substring(0, name.Length - 7)
+                || Engine.Script(t) && Engine.Script(c.GetType()))))) return null;
             return t == null || removed.Contains(t) ? null : AddComponent(t);
         }
         public T[] GetComponents<T>()

@@ -221,6 +221,31 @@ public class ChapterTests : GameRun
         Wait(2f);
     }
 
+    // 电视：结果界面上遥控器的键探查退出框，不给它加上一个（加上的会暂停游戏）；等一会儿 mapButton 照样回地图
+    [Fact]
+    public void TV_ResultScreen_RemoteAfterAWhileGoesBackToTheMap()
+    {
+        Start("TV_Set_Platform");
+        TapWelcome();
+        Start("TV_Set_Platform");
+        Prefab("UILobby", "@inactive=mTVMap", "mapItems=mTVMap/7");
+        TapWelcome();
+        Click("mapItems0");
+        Click("storyLineButton");
+        Wait(3f);
+        for (int i = 0; i < 11; i++) EndScene();
+        DrawRoleCardToResult();
+        foreach (var key in new[] { KeyCode.RightArrow, KeyCode.RightArrow, KeyCode.RightArrow })
+        {
+            PlayerLoop.PressKey(key);
+            Wait(1f);
+        }
+        PlayerLoop.PressKey(KeyCode.Return);
+        Wait(3f);
+        Assert.Contains("UISmallMap(Clone)", Look());
+        Assert.Equal(1f, Time.timeScale);
+    }
+
     // 第一章学完、家长设了每天两章：第二章从地图进，片尾同样抽角色卡再出结果
     [Fact]
     public void Chapter2_AfterChapter1WithTwoADay_EndsInRoleCardDrawAndResult()
