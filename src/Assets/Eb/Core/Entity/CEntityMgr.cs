@@ -27,8 +27,9 @@ public class CEntityMgr
 	// 渠道登陆被拒后再点欢迎画面，重新登陆
 	public void askCreateEntity(_eEtType type)
 	{
-		if (!mCreating && findFirstEntity(type) != null)
-			findFirstEntity(type).askDestroy();
+		CEntity live = mCreating ? null : findFirstEntity(type);
+		if (live != null)
+			live.askDestroy();
 		mCreateQueue.Add((short)type);
 		if (mCreating)
 			return;
