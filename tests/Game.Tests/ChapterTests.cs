@@ -225,9 +225,7 @@ public class ChapterTests : GameRun
     [Fact]
     public void TV_ResultScreen_RemoteAfterAWhileGoesBackToTheMap()
     {
-        Start("TV_Set_Platform");
-        TapWelcome();
-        Start("TV_Set_Platform");
+        StartTVAgain();
         Prefab("UILobby", "@inactive=mTVMap", "mapItems=mTVMap/7");
         TapWelcome();
         Click("mapItems0");

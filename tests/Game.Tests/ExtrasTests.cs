@@ -149,14 +149,6 @@ public class ExtrasTests : GameRun
 
     static bool Focused(string button) => PlayerLoop.FindActive(button + "/UICornerBorder(Clone)") != null;
 
-    // 电视: 第一次进大厅有游戏介绍；第二次启动直接是大厅
-    void StartTVAgain()
-    {
-        Start("TV_Set_Platform");
-        TapWelcome();
-        Start("TV_Set_Platform");
-    }
-
     // 欢迎画面的焦点在角色上，遥控器确认键点它
     static void RemoteOnWelcome()
     {

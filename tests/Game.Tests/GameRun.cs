@@ -88,6 +88,14 @@ public abstract class GameRun : IDisposable
         Wait(2f);
     }
 
+    // 电视: 第一次进大厅有游戏介绍；第二次启动直接是大厅
+    protected void StartTVAgain()
+    {
+        Start("TV_Set_Platform");
+        TapWelcome();
+        Start("TV_Set_Platform");
+    }
+
     public void Dispose()
     {
         Server?.Dispose();
