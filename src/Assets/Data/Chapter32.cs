@@ -138,6 +138,7 @@ public class Chapter32_Data {
 		EventDataList.Add(Chapter32_Data_19);
 		EventDataList.Add(Chapter32_Data_20);
 		EventDataList.Add(Chapter32_Data_21);
+		EventDataList.Add(Chapter32_Data_22);
 		
 		
 		
