@@ -323,6 +323,8 @@ public class LoginServerStep : StepBase
     private void RetryRegisterNetwork(object param) //重新注册
 	{
 		Dictionary<string, string> dictReg = new Dictionary<string, string> ();
+		dictReg ["password"] = "123321";
+		dictReg ["password02"] = "123321";
         AddGameCenter(dictReg);
 		HttpHelper.reqeust (NetWorkProtocol.Http_User_Register, dictReg, ResReg, true, "注册中", string.Empty);
 	}
