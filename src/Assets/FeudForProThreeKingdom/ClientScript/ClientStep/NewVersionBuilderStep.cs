@@ -172,10 +172,8 @@ public class NewBuilderStep : StepBase
             else if (oseBase.Tag == "VersionNumber")
             {
                 string serversion = oseBase.Attribute("versionNo").ToString();
-                int v1 = Convert.ToInt32(serversion.Replace(".", string.Empty));
-                int v2 = Convert.ToInt32(ClientRoot.get().versionNum.Replace(".", string.Empty));
                 //比较运行程序的版本大小，确定运行程序是否需要更新
-                if (v1 > v2)
+                if (CompareVersion(serversion, ClientRoot.get().versionNum) > 0)
                 {
                     is_need_update = true;
                 }
@@ -205,6 +203,19 @@ public class NewBuilderStep : StepBase
             EndStep();
             success = false;
         }
+    }
+
+    private static int CompareVersion(string a, string b)
+    {
+        string[] pa = a.Split('.');
+        string[] pb = b.Split('.');
+        for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+        {
+            int x = i < pa.Length ? Convert.ToInt32(pa[i]) : 0;
+            int y = i < pb.Length ? Convert.ToInt32(pb[i]) : 0;
+            if (x != y) return x.CompareTo(y);
+        }
+        return 0;
     }
 
     private static void OpenURL(object param)
