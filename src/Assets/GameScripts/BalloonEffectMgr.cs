@@ -49,8 +49,13 @@ public class BalloonEffectMgr : MonoBehaviour {
         float targetY = (float)(Random.Range(startY * 10, endY * 10)) * 0.1f;
         float scale = Random.Range(scale_Min, scale_Max) * 0.1f;
 
+        int tries = 0;
         while (CheckRepeatPostion(x,y) == true)
         {
+             if (++tries > MaxBallon)
+             {
+                 return;
+             }
              x = CheckPrecision(startX, endX) * 0.1f;
              y = CheckPrecision(startY, endY) * 0.1f;
         }
