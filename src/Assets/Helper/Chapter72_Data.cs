@@ -61,7 +61,7 @@ public class Chapter72_Data
 		
 		ChapterEventData event_13 = new ChapterEventData();//13
 		ClickWordData giftfor_13 = new ClickWordData("chuan_72_Zi", "Word_Hui_Image_3", "ZiFinger", "0,0,2,2");
-		event_13.SetClickWordData("NULL,c72-13", giftfor_13, "07");
+		event_13.SetClickWordData("NULL,c72-13", giftfor_13, "13");
 		
 		ChapterEventData event_14 = new ChapterEventData();//14
 		event_14.SetSinglePersonData("c72-14", "14", "", "Bone 16");
