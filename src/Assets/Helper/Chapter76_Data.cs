@@ -79,7 +79,7 @@ public class Chapter76_Data
 		
 		ChapterEventData event_18 = new ChapterEventData();//18
 		ClickWordData giftfor_18 = new ClickWordData("tong_76_Zi", "Word_Hui_Image_3", "ZiFinger", "0,0,2,2");
-		event_18.SetClickWordData("NULL,c76-14", giftfor_18, "18");
+		event_18.SetClickWordData("NULL,c76-18", giftfor_18, "18");
 		
 		ChapterEventData event_19 = new ChapterEventData();//19
 		event_19.SetSinglePersonData("c76-19", "19", "", "Bone 15");
