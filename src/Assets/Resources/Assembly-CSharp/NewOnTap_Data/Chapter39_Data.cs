@@ -106,6 +106,7 @@ public class Chapter39_Data
 		Chapter39_Data.EventDataList.Add(chapterEventData8);
 		Chapter39_Data.EventDataList.Add(chapterEventData9);
 		Chapter39_Data.EventDataList.Add(chapterEventData10);
+		Chapter39_Data.EventDataList.Add(chapterEventData11);
 		Chapter39_Data.EventDataList.Add(chapterEventData12);
 		Chapter39_Data.EventDataList.Add(chapterEventData13);
 		Chapter39_Data.EventDataList.Add(chapterEventData14);
