@@ -181,6 +181,7 @@ public class UICardWord: PopuUpWindow
 
     void creatFirstBtn()
     {
+        mLeftCurMoveID = 0;
         if(mCardsList.Count > 0)
         {
             UIMgr.Single().CreateUICornerBorder(mCardsList[0]);
