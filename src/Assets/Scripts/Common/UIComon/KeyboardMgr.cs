@@ -288,7 +288,7 @@ public class KeyboardMgr : MonoBehaviour
             obj.LeftCurChapter();
         }
 
-        Debug.Log(obj.name);
+        if (obj != null) Debug.Log(obj.name);
     }
 
     private bool DialogSkip()
