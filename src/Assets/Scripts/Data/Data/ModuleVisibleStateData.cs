@@ -126,7 +126,7 @@ public class ModuleVisibleStateData
     public void Add_MD5_Data(string name, string _MD5_str)
     {
         string _value;
-        if (!ConfigFileMD5Dic.TryGetValue(name, out _value))
+        if (!ConfigFileMD5Dic.TryGetValue(name.Trim(), out _value))
         {
             ConfigFileMD5Dic.Add(name.Trim(), _MD5_str.Trim());
         }
