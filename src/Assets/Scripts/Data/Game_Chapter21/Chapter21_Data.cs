@@ -48,7 +48,7 @@ public class Chapter21_Data
         #region 事件5 单点词语
         ChapterEventData eventData5 = new ChapterEventData();
         ClickWordData clickWordData5 = new ClickWordData("hai_21_Zi", "Word_Hui_Image_2", "ZiFinger", "0,0,2,2");
-        eventData5.SetClickWordData("NULL,c21-05", clickWordData5, "han_21_Zi");
+        eventData5.SetClickWordData("NULL,c21-05", clickWordData5, "hai_21_Zi");
         #endregion
 
         #region 事件6 悟空..
@@ -145,7 +145,7 @@ public class Chapter21_Data
         #region 事件23 点击词
         ChapterEventData eventData23 = new ChapterEventData();
         ClickWordData clickWordData23 = new ClickWordData("zhu_21_Zi", "Word_Hui_Image_2", "ZiFinger", "0,0,2,2");
-        eventData23.SetClickWordData("NULL,c21-24", clickWordData23, "Zhu_21_Zi");
+        eventData23.SetClickWordData("NULL,c21-24", clickWordData23, "zhu_21_Zi");
         #endregion
 
         #region 事件24  悟空
