@@ -204,7 +204,7 @@ public class CEtClientLostCity : CEntity
                     {
                         if (mCurLevel > mTotalPlayLevel)
                         {
-                            mTotalPlayLevel = mCurLevel;
+                            if (rsl == _eFightResult.HeroWin) mTotalPlayLevel = mCurLevel;
                             PlayerData.SetTodayPlayPK();
                         }
                         if (rsl == _eFightResult.HeroWin)
