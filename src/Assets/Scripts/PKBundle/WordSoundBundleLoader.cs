@@ -125,6 +125,7 @@ public class WordSoundBundleLoader
         if (mList == null)
         {
             Debug.Log("mlist is null !");
+            return;
         }
 
 
