@@ -930,7 +930,7 @@ public class UILostCity : UIKeyBoardBase {
         string temp = string.Empty;
         for (int i = 0; i < myList.Length; i++)
         {
-            index = seed.Next(0, myList.Length - 1);
+            index = seed.Next(i, myList.Length);
             if (index != i)
             {
                 temp = myList[i];
