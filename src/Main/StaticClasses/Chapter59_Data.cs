@@ -48,7 +48,7 @@ public class Chapter59_Data
         CEdata12.SetSinglePersonData("c59-12", "12", "", "Bone 12");
         ChapterEventData CEdata13 = new ChapterEventData();
         moveData = new ClickWordData("qian_59_Zi", "Word_Hui_Image_3", "ZiFinger", "0,0,2,2");
-        CEdata13.SetClickWordData("NULL,c59-13", moveData, "12");
+        CEdata13.SetClickWordData("NULL,c59-13", moveData, "13");
 
         ChapterEventData CEdata14 = new ChapterEventData();
         CEdata14.SetSinglePersonData("c59-14", "14", "", "Bone 3");
