@@ -29,6 +29,8 @@ public class FamilyControl : MonoBehaviour {
        if (nextFamilyControl != null)
        {
            Destroy(curFamilyControl.gameObject);
+       }
+       {
             string  path = "GUI/Prefabs/FamilyControl" + name;
             Debug.Log("++++++++++++++++++++++++++++++++++++");
            Debug.Log(path);
@@ -45,7 +47,7 @@ public class FamilyControl : MonoBehaviour {
    }
    public void next(GameObject nt)
    {
-       if (curIndex > 0 && curIndex < 6)
+       if (curIndex >= 0 && curIndex < 5)
        {
            curIndex++;
 
