@@ -185,7 +185,7 @@ public class UIMonkey : MonoBehaviour
         canEnter = !go.GetComponent<UIChapterItem>().isClock;
         if (canEnter)
         {
-            mCurHuiId = go.GetComponent<UIChapterItem>().ID;
+            mCurChapterID = go.GetComponent<UIChapterItem>().ID;
         }
         MoveTo(CurSelectButton);
         SetButtonCollider(false);
