@@ -60,6 +60,10 @@ public class UITaskPanel : UIKeyBoardBase {
     }
 
     void TriggerClickEvent(GameObject go) {
+        BoxCollider col = go.GetComponent<BoxCollider>();
+        if (col != null && !col.enabled) {
+            return;
+        }
         HandleEnterButtonEvent(go);
     }
 
