@@ -259,7 +259,14 @@ public class SelectHanZiMgr : UIKeyBoardBase
         {
             return null;
         }
-        curRightOrLeftID = (curRightOrLeftID + step + hanZiButtons.Count) % hanZiButtons.Count;
+        for (int n = 0; n < hanZiButtons.Count; n++)
+        {
+            curRightOrLeftID = (curRightOrLeftID + step + hanZiButtons.Count) % hanZiButtons.Count;
+            if (hanZiButtons[curRightOrLeftID].gameObject.activeSelf)
+            {
+                break;
+            }
+        }
         return hanZiButtons[curRightOrLeftID].gameObject;
     }
 
