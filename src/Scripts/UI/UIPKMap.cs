@@ -170,19 +170,8 @@ public class UIPKMap : MonoBehaviour {
     /// </summary>
     private void checkStatus()
     {
-        if (mCurNum == 0)
-        {
-            mLeftBtn.SetActive(false);
-        }
-        else if (mCurNum == mHui.Count - 1)
-        {
-            mRightBtn.SetActive(false);
-        }
-        else
-        {
-            mRightBtn.SetActive(true);
-            mLeftBtn.SetActive(true);
-        }
+        mLeftBtn.SetActive(mCurNum > 0);
+        mRightBtn.SetActive(mCurNum < mHui.Count - 1);
     }
 
     private void OnClick(GameObject obj)
