@@ -151,7 +151,6 @@ public class Chapter7QiTianDaShegn : CollectionAnimManager {
 	}
 	void fun(){
 		Cui_Ani2.gameObject.SetActive(false);
-		Cur_Ani.RegisterUserTriggerDelegate (handleAnimDel);
 		QiPao.SetActive (false);
 		Cur_Ani.mAnimationStates[0].speed = 1f;
 	}
