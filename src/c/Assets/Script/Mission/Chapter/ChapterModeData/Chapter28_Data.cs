@@ -60,7 +60,7 @@ public class Chapter28_Data
         data10.SetSinglePersonData("c28-10", "Xiaobaispeak1", "XiaoBai", "Bone 20");
         
         ChapterEventData data11 = new ChapterEventData();
-        data11.SetSinglePersonData("c28-11", "Bajiespeak1", "XiaoBai", "Bone 16");
+        data11.SetSinglePersonData("c28-11", "Bajiespeak1", "Bajie", "Bone 16");
         
         ChapterEventData data12 = new ChapterEventData();
         data12.SetSinglePersonData("c28-12", "Daxianspeak2", "DaXian", "Bone 17");
