@@ -80,7 +80,7 @@ public class Chapter94_Data
         cedMenu16.SetClickWordData("NULL,c94-18", cwdMenu16, "18");
 
         ChapterEventData cedMenu17 = new ChapterEventData();
-        cedMenu17.SetAsideData("c94-17", "19");
+        cedMenu17.SetAsideData("c94-19", "19");
 
         EventDataList = new List<ChapterEventData>();
 
