@@ -64,7 +64,7 @@ public class Chapter48_Data
 		chapterEventData20.SetSinglePersonData("c48-20", "20", string.Empty, "Bone 7");
 		ChapterEventData chapterEventData21 = new ChapterEventData();
 		clickWordData = new ClickWordData("shui_48_Zi", "Word_Hui_Image_3", "ZiFinger", "0,0,2,2");
-		chapterEventData21.SetClickWordData("NULL,c48-21", clickWordData, "13");
+		chapterEventData21.SetClickWordData("NULL,c48-21", clickWordData, "21");
 		ChapterEventData chapterEventData22 = new ChapterEventData();
 		chapterEventData22.SetSinglePersonData("c48-22", "22", string.Empty, "Bone 10");
 		ChapterEventData chapterEventData23 = new ChapterEventData();
@@ -119,6 +119,7 @@ public class Chapter48_Data
 		EventDataList.Add(chapterEventData15);
 		EventDataList.Add(chapterEventData16);
 		EventDataList.Add(chapterEventData17);
+		EventDataList.Add(chapterEventData18);
 		EventDataList.Add(chapterEventData19);
 		EventDataList.Add(chapterEventData20);
 		EventDataList.Add(chapterEventData21);
