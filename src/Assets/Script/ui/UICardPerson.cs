@@ -168,6 +168,7 @@ public class UICardPerson: PopuUpWindow
 
     void creatFirstBtn()
     {
+        mLeftCurMoveID = 0;
         if(mCardsList.Count > 0)
             UIMgr.Single().CreateUICornerBorder(mCardsList[0]);
     }
