@@ -672,7 +672,7 @@ public class CEtClientLostCity : CEntity
         for (int i = 0; i < myList.Count; i++)
         {
             //如果生成的随机数不同的话
-            index = ran.Next(0, myList.Count - 1);
+            index = ran.Next(i, myList.Count);
             if (index != i)
             {
                 //交换这两个数，其实就是list中两个位置的值交换
