@@ -137,6 +137,7 @@ public class CardsAndPKTests : GameRun
         ToPKMapWithoutGuide("latestCompleteChapter", "5", "lan_stages_complete", "2");
         Assert.Equal("Open Open Close Locked Locked Locked Locked", Levels());
         Assert.Null(PlayerLoop.FindActive("UIPKMap(Clone)/mUIGrid/0/mGuide"));
+        Assert.Null(PlayerLoop.FindActive("UIPKMap(Clone)/mRightBtn"));     // 只开放一张地图: 两边都没有箭头
         PlayLevel(6);
         Assert.Contains("需要通过主线的当前章节才能玩此章节", Look());
         Click("confimBtn");
@@ -215,6 +216,18 @@ public class CardsAndPKTests : GameRun
         PlayLevel(2);
         Assert.Contains("今天已经不能再玩了", Look());
         Assert.DoesNotContain("UIMatch(Clone)", Look());
+    }
+
+    [Fact]
+    public void HanziPK_LostFight_LevelNotPassed()
+    {
+        ToPKMapWithoutGuide("latestCompleteChapter", "2");
+        PlayLevel(1);
+        while (Answer(false)) { }
+        Wait(3f);
+        Click("UIPKResult(Clone)/mCloseBtn");
+        Wait(1f);
+        Assert.DoesNotContain("\"lan_stages_complete\":\"1\"", File.ReadAllText(AccountsFile));
     }
 
     // 第1关打过、第2关的对战里第二个英雄位可以解锁：点它的头像（消息46）选背包里的英雄（消息47），英雄位换上他，六神装备上传

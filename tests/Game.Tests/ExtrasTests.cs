@@ -195,6 +195,12 @@ public class ExtrasTests : GameRun
         Key(KeyCode.Return);                // 第 1 章: 猴子走过去, 打开章节入口
         Wait(3f);
         Assert.Contains("UITaskPanel(Clone)", Look());
+        Key(KeyCode.RightArrow);
+        Key(KeyCode.RightArrow);
+        Key(KeyCode.Return);                // 今天的新章: 游戏按钮锁着, 确认键也进不去
+        Wait(1f);
+        Assert.Contains("UITaskPanel(Clone)", Look());
+        Assert.DoesNotContain("UILoading(Clone)", Look());
     }
 
     [Fact]
