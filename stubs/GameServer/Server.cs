@@ -20,7 +20,7 @@ namespace GameServer
 {
     public sealed class Server : IDisposable
     {
-        const string DefaultPassword = "123321";    // 客户端注册后固定用它登陆
+        const string DefaultPassword = "123321";    // 电视/渠道账号的密码, 客户端登陆它们时固定用它; 注册没给合格密码时也用它
         static readonly string[] ProgressFields = { "latestCompleteChapter", "renCard", "avartarID", "profileName", "HeadIcon", "lan_stages_complete", "rank", "points", "beforeAdd", "sixHeros", "bagHeros" };
         static readonly string[] PKFields = { "lan_stages_complete", "rank", "points", "beforeAdd", "sixHeros", "bagHeros" };
         static readonly JsonSerializerOptions Json = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };

@@ -18,6 +18,9 @@ public class LoginTests : GameRun
         Assert.NotEqual("", account);
         Assert.Equal(1, PlayerPrefs.GetInt("IsLogIn"));
         Assert.Contains(account, Accounts);
+        string password = PlayerPrefs.GetString("AccountPassword");
+        Assert.NotEqual("123321", password);                // 自动注册的账号各有自己的密码
+        Assert.Contains("\"Password\":\"" + password + "\"", Accounts);
 
         // 第二次启动：配置来自缓存，服务器上坏掉的配置不会被读到；账号不再注册
         File.WriteAllText(ServerFile("SubjectConfig.xml"), "<ArrayOfSubjectData><broken");
@@ -68,6 +71,7 @@ public class LoginTests : GameRun
         string second = PlayerPrefs.GetString("AccountUserName");
         Assert.NotEqual(first, second);
         Assert.Contains(second, Accounts);
+        Assert.Equal("abc123", PlayerPrefs.GetString("AccountPassword"));     // 注册时填的密码
     }
 
     // 家长页（设置按钮, 手指滑过验证）的注销按钮
@@ -90,7 +94,7 @@ public class LoginTests : GameRun
         Prefab("UILogin", "buttons=Login_Button,AutoLogin_Button",
             "buttons.0.Animation.Sprite.UISprite.mSpriteName=login_nor", "buttons.1.Animation.Sprite.UISprite.mSpriteName=autologin_nor");
         TapWelcome();
-        string account = PlayerPrefs.GetString("AccountUserName");
+        string account = PlayerPrefs.GetString("AccountUserName"), password = PlayerPrefs.GetString("AccountPassword");
         Logout();
         Assert.Contains("accountInput [UIInput]  input \"" + account + "\"", Look());
         Assert.Equal(0, PlayerPrefs.GetInt("IsLogIn"));
@@ -101,7 +105,7 @@ public class LoginTests : GameRun
         Assert.Contains("密码错误", Look());
         Assert.Contains("Sprite [UISprite]  sprite login_sel", Look());
         Click("confimBtn");
-        Assert.True(PlayerLoop.Type("passwordInput", "123321"));
+        Assert.True(PlayerLoop.Type("passwordInput", password));
         Click("Login_Button");
         Wait(2f);
         Assert.Contains("UILobby(Clone)", Look());

@@ -55,8 +55,9 @@ public class LoginServerStep : StepBase
 	{
 		if (mUserId == string.Empty && mPassWord == string.Empty) {
 			Dictionary<string, string> dictReg = new Dictionary<string, string> ();
-			dictReg ["password"] = "123321";
-			dictReg ["password02"] = "123321";
+			mPassWord = ClientRoot.get().gamePlatformType == GamePlatformType.TV_Set_Platform ? "123321" : Guid.NewGuid().ToString("N").Substring(0, 10);
+			dictReg ["password"] = mPassWord;
+			dictReg ["password02"] = mPassWord;
             if (ClientRoot.get().gamePlatformType == GamePlatformType.TV_Set_Platform)
             {
                 string itemIndex = string.Empty;
@@ -103,11 +104,12 @@ public class LoginServerStep : StepBase
 		Dictionary<string, string> dictReg = new Dictionary<string, string> ();
 		dictReg ["password"] = password;
 		dictReg ["password02"] = password;
+		mPassWord = password;
 
         AddGameCenter(dictReg);
 
         PlayerPreferManager.Instance.DeleteLocalPKData();
-		HttpHelper.reqeust (NetWorkProtocol.Http_User_Register, dictReg, ResReg, true, "加载中", string.Empty);
+		HttpHelper.reqeust (NetWorkProtocol.Http_User_Register, dictReg, ResReg, true, "正在注册中", string.Empty);
         Debug.LogWarning("重新注册");
 	}
 
@@ -193,7 +195,6 @@ public class LoginServerStep : StepBase
         if (res_state == 100 || res_state == 200 || res_state==203)
 		{
 			mUserId = analyser ["userid"].ToString ();
-			mPassWord = "123321";
 			
 			HandleLogin (mUserId, mPassWord);
 		} 
@@ -323,10 +324,10 @@ public class LoginServerStep : StepBase
     private void RetryRegisterNetwork(object param) //重新注册
 	{
 		Dictionary<string, string> dictReg = new Dictionary<string, string> ();
-		dictReg ["password"] = "123321";
-		dictReg ["password02"] = "123321";
+		dictReg ["password"] = mPassWord;
+		dictReg ["password02"] = mPassWord;
         AddGameCenter(dictReg);
-		HttpHelper.reqeust (NetWorkProtocol.Http_User_Register, dictReg, ResReg, true, "注册中", string.Empty);
+		HttpHelper.reqeust (NetWorkProtocol.Http_User_Register, dictReg, ResReg, true, "正在注册中", string.Empty);
 	}
 
 	public override void Update ()
