@@ -21,13 +21,13 @@ public class Chapter4_2_ZhongShuiGuo : CollectionAnimManager {
 	public override void InheritOnMouseDown ()
 	{
 		if (canClickTianZi) {
-			PlayCard ("shiZi", "shiZD", "Word_Hui_Image_1");
+			PlayCard ("tianZi", "tianZD", "Word_Hui_Image_1");
 			canClickTianZi = false;
 		}else if(canClickShengZi){
-			PlayCard ("shiZi", "shiZD", "Word_Hui_Image_1");
+			PlayCard ("shengZi", "shengZD", "Word_Hui_Image_1");
 			canClickShengZi = false;
 		}else if(canClickShuZi){
-			PlayCard ("shiZi", "shiZD", "Word_Hui_Image_1");
+			PlayCard ("shuZi", "shuZD", "Word_Hui_Image_1");
 			canClickShuZi = false;
 		}
 	}

@@ -23,16 +23,16 @@ public class Chapter7QiTianDaShegn : CollectionAnimManager {
 	//插播一段解释
 	public override void InheritOnMouseDown(){
 		if (canClickQiZi) {
-			PlayCard ("shiZi", "shiZD", "Word_Hui_Image_1");
+			PlayCard ("qiZi", "qiZD", "Word_Hui_Image_1");
 			canClickQiZi = false;
 		} else if (canClickShengZi) {
-			PlayCard ("shiZi", "shiZD", "Word_Hui_Image_1");
+			PlayCard ("shengZi", "shengZD", "Word_Hui_Image_1");
 			canClickShengZi = false;
 		} else if (canClickRuZi) {
-			PlayCard ("shiZi", "shiZD", "Word_Hui_Image_1");
+			PlayCard ("ruZi", "ruZD", "Word_Hui_Image_1");
 			canClickRuZi = false;
 		} else if (canClickLaiZi) {
-			PlayCard ("shiZi", "shiZD", "Word_Hui_Image_1");
+			PlayCard ("laiZi", "laiZD", "Word_Hui_Image_1");
 			canClickLaiZi = false;
 		}
 	}
