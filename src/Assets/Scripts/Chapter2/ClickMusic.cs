@@ -44,8 +44,8 @@ public class Capter_2_ClickMusic : MonoBehaviour
 	
 	public void Rebirth()
 	{
-		CanClick = true;
 		ClickAmount = 0;
+		CanClick = true;
 	}
 	
 	public void ChangColliderState(bool state)
